@@ -35,10 +35,10 @@ namespace Hand.Fendevio.Shohi32
         public void Calculate(DataManager D, EventArgs eventArgs_)
         {
 
-            // Every filing code except 27 gets the fixed short era name 令和 from GengoShort; code
-            // 27 copies the era text from S03000.
+            // Every filing code except 27 gets the short era name of 令和; code 27 copies the era
+            // text from S03000.
             D["DSOUFU_T_1_1_10"].S = D["X_SHINKOKUKBNkubunCD"].C != 27
-                ? Enum.GetName(typeof(CommonUtility.GengoShort), CommonUtility.GengoShort.令和)
+                ? Utility.GengoShortString(5)
                 : D["S03000_T_1_1_34"].S;
 
             // This reads DSOUFU_T_1_1_2 before the next statement replaces it, so the choice

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Xml.Schema;
 
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Utility;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinMaskedEdit;

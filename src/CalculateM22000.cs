@@ -47,8 +47,8 @@ namespace Hand.Fendevio.Shohi32 {
             D["M22000_T_1_4_13"].C = 0;
 
             D["M22000_T_3_1_2"].S = D["K01000_T_1_1_61"].S;
-            string 平成 = Enum.GetName(typeof(CommonUtility.GengoShort), CommonUtility.GengoShort.H);
-            string 令和 = Enum.GetName(typeof(CommonUtility.GengoShort), CommonUtility.GengoShort.R);
+            string 平成 = Utility.GengoShortString(4);
+            string 令和 = Utility.GengoShortString(5);
 
             if (D["M22000_T_3_1_2"].S == 令和) {
                 D["M22000_T_3_1_1"].C = 5;

@@ -126,18 +126,16 @@ namespace Hand.Fendevio.Shohi32
             // Copies the era text from K01000 into this form's own field, which the comparisons
             // below then read.
             D["M23000_T_3_1_2"].S = D["K01000_T_1_1_61"].S;
-            // Enum.GetName returns the member's declared name as a string, and string == is
-            // ordinal and case-sensitive. The copied text must therefore match the member name
-            // exactly, letter case included.
-            string reiwa = Enum.GetName(typeof(CommonUtility.GengoShort), CommonUtility.GengoShort.Reiwa);
-            string kazeikikan_initial = Enum.GetName(typeof(CommonUtility.GengoShort), CommonUtility.GengoShort.Initial);
+            // The copied text is compared with the short era names of the era list.
+            string heisei = Utility.GengoShortString(4);
+            string reiwa = Utility.GengoShortString(5);
             // Text that matches neither member name falls through to the else branch and sets the
             // code to 0.
-            if (D["M23000_T_3_1_2"].S == kazeikikan_initial)
+            if (D["M23000_T_3_1_2"].S == reiwa)
             {
                 D["M23000_T_3_1_1"].C = 5;
             }
-            else if (D["M23000_T_3_1_2"].S == reiwa)
+            else if (D["M23000_T_3_1_2"].S == heisei)
             {
                 D["M23000_T_3_1_1"].C = 4;
             }

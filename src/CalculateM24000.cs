@@ -63,13 +63,11 @@ namespace Hand.Fendevio.Shohi32
 
 			//和暦
 			D["M24000_T_3_1_2"].S = D["K01000_T_1_1_61"].S;
-			// Enum.GetName gives the member names H and R as strings, which are compared with the
-			// era text just copied from K01000_T_1_1_61.
-			string strGenGou = Enum.GetName(typeof(FendevioCommon2.CommonUtility.GengoShort),
-					FendevioCommon2.CommonUtility.GengoShort.H);
-			string strGenGou2 = Enum.GetName(typeof(FendevioCommon2.CommonUtility.GengoShort),
-					FendevioCommon2.CommonUtility.GengoShort.R);
-			// R is tested first and gives 5, H gives 4, and any other text, empty included, gives
+			// The short era names of the era list (平 and 令) are compared with the era text just
+			// copied from K01000_T_1_1_61.
+			string strGenGou = Lambda.Utility.GengoShortString(4);
+			string strGenGou2 = Lambda.Utility.GengoShortString(5);
+			// 令 is tested first and gives 5, 平 gives 4, and any other text, empty included, gives
 			// 0.
 			if (D["M24000_T_3_1_2"].S == strGenGou2)
 				D["M24000_T_3_1_1"].C = 5;	//和暦 5 Ｒ

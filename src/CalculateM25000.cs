@@ -64,12 +64,10 @@ namespace Hand.Fendevio.Shohi32
 
 			//和暦
 			D["M25000_T_3_1_2"].S = D["K01000_T_1_1_61"].S;
-			// The era text is matched against the enum member names H and R as strings.
-			string strGenGou = Enum.GetName(typeof(FendevioCommon2.CommonUtility.GengoShort),
-					FendevioCommon2.CommonUtility.GengoShort.H);
-			string strGenGou2 = Enum.GetName(typeof(FendevioCommon2.CommonUtility.GengoShort),
-					FendevioCommon2.CommonUtility.GengoShort.R);
-			// R gives code 5, H gives 4, and any unmatched text gives 0.
+			// The era text is matched against the short era names 平 and 令 of the era list.
+			string strGenGou = Lambda.Utility.GengoShortString(4);
+			string strGenGou2 = Lambda.Utility.GengoShortString(5);
+			// 令 gives code 5, 平 gives 4, and any unmatched text gives 0.
 			if (D["M25000_T_3_1_2"].S == strGenGou2)
 				D["M25000_T_3_1_1"].C = 5;	//和暦 5 Ｒ
 			else if (D["M25000_T_3_1_2"].S == strGenGou)

@@ -10,7 +10,7 @@ namespace Hand.Fendevio.Shohi32
     /// 繰越時の消費税申告データ変換
     /// </summary>
 
-    public class ConvertKurikoshi
+    public partial class ConvertKurikoshi
     {
         /// <summary>
         /// 繰越データの値を初期化し、項目属性を設定して不要な項目を削除する

@@ -3,7 +3,7 @@ using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Shohi32
 {
-	public static class ConvertYotei
+	public static partial class ConvertYotei
 	{
 		private static readonly string[] protectFields = new string[]
 		{

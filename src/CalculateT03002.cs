@@ -1,0 +1,25 @@
+using System;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shohi32
+{
+	/// <summary>
+	/// 届出書の元号コード（T22000～T34000と同じ型：年の入力があれば令和、元号テキストがあればその番号）
+	/// </summary>
+	public class CalculateT03002 : ICalculate
+	{
+		public string FormName
+		{
+			get { return "T03002"; }
+		}
+
+		public void Calculate(DataManager D, EventArgs eventArgs_)
+		{
+			D["T03002_T_1_1_1"].C = D["T03002_T_1_1_2"].C != decimal.Zero ? 5m : decimal.Zero;
+			D["T03002_T_1_1_5"].C = Utility.GengoNo(D["T03002_T_1_1_42"].S);
+			D["T03002_T_1_1_9"].C = Utility.GengoNo(D["T03002_T_1_1_43"].S);
+			D["T03002_T_1_1_13"].C = Utility.GengoNo(D["T03002_T_1_1_44"].S);
+			D["T03002_T_1_1_17"].C = Utility.GengoNo(D["T03002_T_1_1_45"].S);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shohi32
+{
+	/// <summary>
+	/// 届出書の元号コード（T22000～T34000と同じ型：年の入力があれば令和、元号テキストがあればその番号）
+	/// </summary>
+	public class CalculateT05000 : ICalculate
+	{
+		public string FormName
+		{
+			get { return "T05000"; }
+		}
+
+		public void Calculate(DataManager D, EventArgs eventArgs_)
+		{
+			D["T05000_T_1_1_1"].C = D["T05000_T_1_1_2"].C != decimal.Zero ? 5m : decimal.Zero;
+			D["T05000_T_1_1_5"].C = Utility.GengoNo(D["T05000_T_1_1_32"].S);
+			D["T05000_T_1_1_9"].C = Utility.GengoNo(D["T05000_T_1_1_33"].S);
+			D["T05000_T_1_1_13"].C = Utility.GengoNo(D["T05000_T_1_1_34"].S);
+			D["T05000_T_1_1_17"].C = Utility.GengoNo(D["T05000_T_1_1_35"].S);
+			D["T05000_T_1_1_22"].C = Utility.GengoNo(D["T05000_T_1_1_36"].S);
+		}
+	}
+}
