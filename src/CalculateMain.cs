@@ -50,6 +50,10 @@ namespace Hand.Fendevio.Shohi32
 		{
 			try
 			{
+				if (calculateOrderKakutei.Count > 0)
+				{
+					return;
+				}
 				calculateOrderKakutei.Add(new CalculateK01000());
 				calculateOrderKakutei.Add(new CalculateM21000());
 				calculateOrderKakutei.Add(new CalculateM22000());

@@ -23,6 +23,8 @@ namespace Hand.Fendevio.Shohi32.Tests
 		{
 			string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin/Debug/net48/Shohi32.exe"));
 			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetTempPath() };
+			// a temp folder of its own, so that no other run of the program counts
+			start.EnvironmentVariables["TMPDIR"] = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			using (Process first = Process.Start(start))
 			{
 				try

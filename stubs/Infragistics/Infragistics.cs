@@ -33,9 +33,6 @@ namespace Infragistics.Win
 	{
 		Default,
 		None,
-		Info,
-		Warning,
-		Error,
 	}
 
 	/// <summary>Font settings of an Appearance: "True", "False" or "Default".</summary>

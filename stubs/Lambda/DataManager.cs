@@ -212,7 +212,7 @@ namespace Hand.Fendevio.Lambda
 				decimal d;
 				return decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? d : 0m;
 			}
-			set { this.value = value.ToString(CultureInfo.InvariantCulture); }
+			set { this.value = value.ToString("0.############################", CultureInfo.InvariantCulture); }
 		}
 
 		public int I

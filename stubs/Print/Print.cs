@@ -258,7 +258,14 @@ namespace Hand.Fendevio.Lambda.Print
 					rec.Text[0] = DataManager[name].S;
 				}
 				decimal value;
-				bool zero = rec.Text[0].Length == 0 || (decimal.TryParse(rec.Text[0], NumberStyles.Number, CultureInfo.InvariantCulture, out value) && value == 0);
+				bool number = decimal.TryParse(rec.Text[0], NumberStyles.Number, CultureInfo.InvariantCulture, out value);
+				if (number && rec.OutFormat.切捨単位 > 1)
+				{
+					// an amount printed in units (Unit="1000": thousands of yen), truncated
+					value = decimal.Truncate(value / rec.OutFormat.切捨単位);
+					rec.Text[0] = value.ToString(CultureInfo.InvariantCulture);
+				}
+				bool zero = rec.Text[0].Length == 0 || (number && value == 0);
 				if (zero && rec.ZeroConditional && onJyokenZero != null)
 				{
 					rec.IsPrint = onJyokenZero(rec.FieldName, DataManager, recno);
