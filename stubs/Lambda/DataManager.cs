@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using Hand.Fendevio.FendevioCipher;
 using Hand.Fendevio.FendevioCommon2;
 
@@ -131,9 +132,11 @@ namespace Hand.Fendevio.Lambda
 			}
 		}
 
-		/// <summary>Writes the data file: fields with attributes, detail tables, edition and version.</summary>
+		/// <summary>Writes the data file: fields with attributes, detail tables, and this program's edition and version.</summary>
 		public void Save(string path)
 		{
+			FileEdition = Edition;
+			FileVersion = Version;
 			DataSet ds = T.Copy();
 			ds.DataSetName = "Shohi";
 			DataTable info = ds.Tables.Add("FileInfo");
@@ -154,22 +157,21 @@ namespace Hand.Fendevio.Lambda
 			ds.WriteXml(path, XmlWriteMode.WriteSchema);
 		}
 
-		/// <summary>Reads a data file written by Save. A file without the Fields table is in the old layout: its tables go to OldT.</summary>
+		/// <summary>
+		/// Reads a data file written by Save into the tables T already defines. A file whose tables
+		/// differ from T's (an older layout) goes to OldT whole, for Utility.MoveToNewDB.
+		/// </summary>
 		public void Load(string path)
 		{
 			DataSet ds = new DataSet();
 			ds.ReadXml(path, XmlReadMode.ReadSchema);
 			fields.Clear();
 			T.Clear();
-			T.Tables.Clear();
 			OldT.Tables.Clear();
 			DataTable table = ds.Tables["Fields"];
 			DataTable info = ds.Tables["FileInfo"];
-			if (info != null && info.Rows.Count > 0)
-			{
-				FileEdition = info.Rows[0]["FileEdition"].ToString();
-				FileVersion = info.Rows[0]["FileVersion"].ToString();
-			}
+			FileEdition = info == null ? "" : info.Rows[0]["FileEdition"].ToString();
+			FileVersion = info == null ? "" : info.Rows[0]["FileVersion"].ToString();
 			if (table != null)
 			{
 				foreach (DataRow row in table.Rows)
@@ -179,12 +181,29 @@ namespace Hand.Fendevio.Lambda
 					item.A = (FieldAttribute)Convert.ToByte(row["Attribute"]);
 				}
 			}
-			DataSet target = table != null ? T : OldT;
+			bool old = false;
 			foreach (DataTable dt in ds.Tables)
 			{
-				if (dt != table && dt != info)
+				DataTable mine = T.Tables[dt.TableName];
+				old |= mine != null && !mine.Columns.Cast<DataColumn>().Select(c => c.ColumnName + c.DataType)
+					.SequenceEqual(dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName + c.DataType));
+			}
+			foreach (DataTable dt in ds.Tables)
+			{
+				if (dt == table || dt == info)
 				{
-					target.Tables.Add(dt.Copy());
+				}
+				else if (old)
+				{
+					OldT.Tables.Add(dt.Copy());
+				}
+				else if (T.Tables.Contains(dt.TableName))
+				{
+					T.Tables[dt.TableName].Merge(dt);
+				}
+				else
+				{
+					T.Tables.Add(dt.Copy());
 				}
 			}
 		}

@@ -2,18 +2,36 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda
 {
-	/// <summary>Shows the program's messages by code; texts are {0}-style formats.</summary>
+	/// <summary>Shows the program's messages by code; texts are {0}-style formats, each with its buttons.</summary>
 	public class MessageManager
 	{
 		public Dictionary<string, string> Messages { get; } = new Dictionary<string, string>();
 
+		public Dictionary<string, MessageBoxButtons> Buttons { get; } = new Dictionary<string, MessageBoxButtons>();
+
 		/// <summary>Shows a text and gives the button pressed; a test or a caller without a screen may replace it.</summary>
 		public Func<string, string, MessageBoxButtons, DialogResult> Show { get; set; } = (text, code, buttons) => MessageBox.Show(text, code, buttons);
+
+		/// <summary>Reads messages from a DataSet XML file with rows Message(Code, Text, Buttons).</summary>
+		public void Load(Stream xml)
+		{
+			DataSet ds = new DataSet();
+			ds.ReadXml(xml);
+			foreach (DataRow row in ds.Tables["Message"].Rows)
+			{
+				string code = row["Code"].ToString();
+				Messages[code] = row["Text"].ToString();
+				Buttons[code] = row.Table.Columns.Contains("Buttons") && row["Buttons"] != DBNull.Value
+					? (MessageBoxButtons)Enum.Parse(typeof(MessageBoxButtons), row["Buttons"].ToString()) : MessageBoxButtons.OK;
+			}
+		}
 
 		public string GetText(string code, params string[] args)
 		{
@@ -25,18 +43,20 @@ namespace Hand.Fendevio.Lambda
 			return args == null ? text : string.Format(text, args);
 		}
 
+		/// <summary>Shows a message and gives the button pressed.</summary>
 		public DialogResult MessageShow(string code, params string[] args)
 		{
-			return Show(GetText(code, args), code, MessageBoxButtons.OK);
+			MessageBoxButtons buttons;
+			return Show(GetText(code, args), code, Buttons.TryGetValue(code, out buttons) ? buttons : MessageBoxButtons.OK);
 		}
 	}
 
-	/// <summary>Asks the user a question by message code; gives the code followed by the button pressed ("SHOHI004OK").</summary>
+	/// <summary>Shows a message by code over the work in progress; gives the code followed by the button pressed ("SHOHI004OK").</summary>
 	public class ProgressDialog2
 	{
 		public string MessageShow(MessageManager mm, string code, params string[] args)
 		{
-			return code + mm.Show(mm.GetText(code, args), code, MessageBoxButtons.OKCancel);
+			return code + mm.MessageShow(code, args);
 		}
 	}
 

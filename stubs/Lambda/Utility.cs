@@ -99,16 +99,29 @@ namespace Hand.Fendevio.Lambda
 			return attribute != (byte)FieldAttribute.Input;
 		}
 
-		/// <summary>Copies the tables of an old-layout file (OldT) into T.</summary>
+		/// <summary>Copies the rows of an old-layout file (OldT) into T's tables, column by column where the names match.</summary>
 		public static bool MoveToNewDB(DataManager dm, object option, bool clearOld)
 		{
-			foreach (DataTable table in dm.OldT.Tables)
+			foreach (DataTable old in dm.OldT.Tables)
 			{
-				if (dm.T.Tables.Contains(table.TableName))
+				DataTable table = dm.T.Tables[old.TableName];
+				if (table == null)
 				{
-					dm.T.Tables.Remove(table.TableName);
+					dm.T.Tables.Add(old.Copy());
+					continue;
 				}
-				dm.T.Tables.Add(table.Copy());
+				foreach (DataRow oldRow in old.Rows)
+				{
+					DataRow row = table.NewRow();
+					foreach (DataColumn column in old.Columns)
+					{
+						if (table.Columns.Contains(column.ColumnName) && oldRow[column] != DBNull.Value)
+						{
+							row[column.ColumnName] = oldRow[column];
+						}
+					}
+					table.Rows.Add(row);
+				}
 			}
 			if (clearOld)
 			{
