@@ -115,9 +115,9 @@ namespace Hand.Fendevio.Lambda
 			public string SelectDirectory { get; set; } = ConfigurationManager.AppSettings["SelectDirectory"] ?? Environment.CurrentDirectory;
 
 			/// <summary>The PDF viewer and its arguments ({0} the file, {1} the page).</summary>
-			public string PdfViewer { get; set; } = ConfigurationManager.AppSettings["PdfViewer"] ?? "xdg-open";
+			public string PdfViewer { get; set; } = ConfigurationManager.AppSettings["PdfViewer"] ?? "evince";
 
-			public string PdfViewerArguments { get; set; } = ConfigurationManager.AppSettings["PdfViewerArguments"] ?? "\"{0}\"";
+			public string PdfViewerArguments { get; set; } = ConfigurationManager.AppSettings["PdfViewerArguments"] ?? "-i {1} \"{0}\"";
 		}
 	}
 
@@ -130,7 +130,14 @@ namespace Hand.Fendevio.Lambda
 		public static void ShowPDFHelp(int page)
 		{
 			ConfigManager.SettingValues s = ConfigManager.GetInstance().Setting;
-			Process.Start(s.PdfViewer, string.Format(s.PdfViewerArguments, HelpFile, page));
+			try
+			{
+				Process.Start(s.PdfViewer, string.Format(s.PdfViewerArguments, HelpFile, page));
+			}
+			catch (System.ComponentModel.Win32Exception e)
+			{
+				MessageBox.Show(s.PdfViewer + ": " + e.Message, "Help");
+			}
 		}
 	}
 

@@ -569,7 +569,8 @@ namespace Hand.Fendevio.Lambda.Print
 			panel2 = new Panel();
 			panel2.Name = "panel2";
 			panel2.Dock = DockStyle.Bottom;
-			panel2.Height = 50;
+			// the form's width before the right-anchored buttons go in, or they keep their distance from a 200-pixel edge
+			panel2.Size = new Size(764, 50);
 			buttonHelp = NewButton("buttonHelp", "ヘルプ", 10, AnchorStyles.Top | AnchorStyles.Left);
 			buttonAllSelect = NewButton("buttonAllSelect", "全選択", 415, AnchorStyles.Top | AnchorStyles.Right);
 			buttonPrintOut = NewButton("buttonPrintOut", "印刷", 530, AnchorStyles.Top | AnchorStyles.Right);

@@ -143,6 +143,9 @@ namespace Hand.Fendevio.Lambda.Print
 
 		public DataRow[][] DataRows { get; set; }
 
+		/// <summary>A print on OCR paper: every item starts on the OCR font (IsOCRFont), which the program's handlers may turn off.</summary>
+		public bool IsOCR { get; set; }
+
 		protected virtual bool DrawHeader(ref OutRecClass outrec)
 		{
 			return true;
@@ -234,6 +237,7 @@ namespace Hand.Fendevio.Lambda.Print
 		private void Fill(List<OutRecClass> page, OutRecClass rec, int recno)
 		{
 			string name = rec.FieldName.ToString();
+			rec.IsOCRFont = IsOCR;
 			if (rec.Kind == "Header")
 			{
 				rec.IsPrint = DrawHeader(ref rec);
@@ -270,7 +274,7 @@ namespace Hand.Fendevio.Lambda.Print
 				{
 					rec.IsPrint = onJyokenZero(rec.FieldName, DataManager, recno);
 				}
-				if (onJudgeJyoken != null)
+				if (rec.IsPrint && onJudgeJyoken != null)
 				{
 					onJudgeJyoken(ref rec, DataManager, recno);
 				}
@@ -288,7 +292,8 @@ namespace Hand.Fendevio.Lambda.Print
 			foreach (OutRecClass rec in GetPage(pageNo))
 			{
 				string text = string.Join(Environment.NewLine, rec.Text.Where(t => t != null));
-				using (Font font = new Font(rec.Font.FontFamily, rec.Font.Size, rec.Font.Style, GraphicsUnit.Millimeter))
+				// the OCR font: a monospaced family stands in for OCR-B
+				using (Font font = new Font(rec.IsOCRFont ? FontFamily.GenericMonospace : rec.Font.FontFamily, rec.Font.Size, rec.Font.Style, GraphicsUnit.Millimeter))
 				{
 					g.DrawString(text, font, Brushes.Black, rec.Range, rec.Position);
 				}
