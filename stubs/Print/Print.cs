@@ -288,14 +288,17 @@ namespace Hand.Fendevio.Lambda.Print
 		/// <summary>Draws one page's items, in millimetres.</summary>
 		public void DrawPage(Graphics g, int pageNo)
 		{
-			g.PageUnit = GraphicsUnit.Millimeter;
+			// millimetres to device pixels (page units in millimetres mis-scale fonts under Mono)
+			g.PageUnit = GraphicsUnit.Pixel;
+			float k = g.DpiX / 25.4f;
 			foreach (OutRecClass rec in GetPage(pageNo))
 			{
 				string text = string.Join(Environment.NewLine, rec.Text.Where(t => t != null));
+				RectangleF r = rec.Range;
 				// the OCR font: a monospaced family stands in for OCR-B
-				using (Font font = new Font(rec.IsOCRFont ? FontFamily.GenericMonospace : rec.Font.FontFamily, rec.Font.Size, rec.Font.Style, GraphicsUnit.Millimeter))
+				using (Font font = new Font(rec.IsOCRFont ? FontFamily.GenericMonospace : rec.Font.FontFamily, rec.Font.SizeInPoints * 25.4f / 72f * k, rec.Font.Style, GraphicsUnit.Pixel))
 				{
-					g.DrawString(text, font, Brushes.Black, rec.Range, rec.Position);
+					g.DrawString(text, font, Brushes.Black, new RectangleF(r.X * k, r.Y * k, r.Width * k, r.Height * k), rec.Position);
 				}
 			}
 		}
