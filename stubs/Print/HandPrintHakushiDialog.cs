@@ -239,6 +239,7 @@ namespace Hand.Fendevio.Lambda.Print
 						using (System.Windows.Forms.PrintPreviewDialog preview = new System.Windows.Forms.PrintPreviewDialog())
 						{
 							preview.Document = document;
+							preview.Size = new Size(800, 900);
 							preview.ShowDialog(this);
 						}
 					}
