@@ -31,7 +31,7 @@ namespace Hand.Fendevio.Lambda
 				DataItem item;
 				if (!fields.TryGetValue(fieldName, out item))
 				{
-					item = new DataItem(this, fieldName);
+					item = new DataItem(fieldName);
 					fields.Add(fieldName, item);
 				}
 				return item;
@@ -214,7 +214,7 @@ namespace Hand.Fendevio.Lambda
 	{
 		private string value = "";
 
-		internal DataItem(DataManager owner, string name)
+		internal DataItem(string name)
 		{
 			Name = name;
 		}
