@@ -90,6 +90,7 @@ namespace Hand.Fendevio.Shohi32
 		public void NewFile()
 		{
 			DataManager dm = this.CreateDataManager();
+			dm["K01000_T_1_1_14"].SS = "0";
 			ConvertMain.MenuSet(dm, false);
 			this.SetData(dm, null);
 			this.WriteLog("新規作成");

@@ -87,6 +87,17 @@ namespace Hand.Fendevio.Shohi32.Tests
 		}
 
 		[Fact]
+		public void NewDataIsAFinalReturnThatTheAmendedConversionConverts()
+		{
+			FormMain form = new FormMain();
+			form.NewFile();
+			form.D.MessageManKobetu.Show = (text, code, buttons) => DialogResult.OK;
+			form.Syusei();
+			Assert.Equal("2", form.D["K01000_T_1_1_14"].S);
+			Assert.Equal(3, form.D["X_SHINKOKUKBNkubunCD"].I);
+		}
+
+		[Fact]
 		public void OldLayoutFileIsMovedToTheNewTables()
 		{
 			DataManager dm = new DataManager();
