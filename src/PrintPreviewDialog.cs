@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
@@ -13,13 +14,14 @@ namespace Hand.Fendevio.Shohi32
 		private readonly PrintPreviewControl previewControl = new PrintPreviewControl();
 		private readonly Label labelPage = new Label();
 		private HandDocument document;
+		private PrintController printController;
 
 		public PrintPreviewDialog()
 		{
 			this.Text = "印刷プレビュー";
 			this.Size = new System.Drawing.Size(800, 900);
 			ToolStrip toolStrip = new ToolStrip();
-			toolStrip.Items.Add("印刷", null, (s, e) => this.Document.Print());
+			toolStrip.Items.Add("印刷", null, (s, e) => this.Print());
 			toolStrip.Items.Add("前ページ", null, (s, e) => this.MovePage(-1));
 			toolStrip.Items.Add("次ページ", null, (s, e) => this.MovePage(1));
 			toolStrip.Items.Add("再読込", null, (s, e) => this.Reload());
@@ -37,6 +39,7 @@ namespace Hand.Fendevio.Shohi32
 			set
 			{
 				this.document = value;
+				this.printController = value.PrintController;
 				this.previewControl.Document = value;
 			}
 		}
@@ -52,6 +55,15 @@ namespace Hand.Fendevio.Shohi32
 		public bool Option2 { get; set; }
 
 		public bool Option3 { get; set; }
+
+		/// <summary>
+		/// 印刷する：プレビューが文書に残した PrintController（Mono）をプリンターのものに戻してから
+		/// </summary>
+		private void Print()
+		{
+			this.Document.PrintController = this.printController;
+			this.Document.Print();
+		}
 
 		private void MovePage(int step)
 		{

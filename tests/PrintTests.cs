@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Linq;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Xunit;
@@ -115,6 +118,88 @@ namespace Hand.Fendevio.Shohi32.Tests
 			List<OutRecClass> page = Page("NSHOHI", dm);
 			Assert.Equal("\\123400", Text(page, "NSHOHI_T_1_1_10"));
 			Assert.Equal("1234    ", Text(page, "X_SEIRIBANGO"));
+		}
+
+		/// <summary>A printer that records the prints started on it and prints nothing.</summary>
+		private class RecordingPrinter : PrintController
+		{
+			public int Started;
+
+			public override void OnStartPrint(PrintDocument document, PrintEventArgs e)
+			{
+				Started++;
+				e.Cancel = true;
+			}
+		}
+
+		/// <summary>Draws the first page as a printer does under Mono: its Graphics has DpiX 300 and takes page
+		/// coordinates as points (1/72 inch), here a 300 dpi page scaled by 300/72.</summary>
+		private class PrinterPage : HandDocument
+		{
+			public Bitmap Draw()
+			{
+				Bitmap page = new Bitmap(1600, 500);
+				page.SetResolution(300, 300);
+				using (Graphics g = Graphics.FromImage(page))
+				{
+					g.Clear(Color.White);
+					g.ScaleTransform(300f / 72f, 300f / 72f);
+					OnBeginPrint(new PrintEventArgs());
+					OnPrintPage(new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null));
+				}
+				return page;
+			}
+		}
+
+		private static bool HasInk(Bitmap page, float left, float top, float right, float bottom)
+		{
+			float k = 300f / 25.4f;
+			for (int x = (int)(left * k); x < (int)(right * k); x++)
+			{
+				for (int y = (int)(top * k); y < (int)(bottom * k); y++)
+				{
+					if (page.GetPixel(x, y).R < 128)
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		[Fact]
+		public void PrintButtonOfAFormsPreviewPrintsOnThePrinter()
+		{
+			HandDocument document = new HandDocument();
+			RecordingPrinter printer = new RecordingPrinter();
+			document.PrintController = printer;
+			document.DrawClassList.AddRange(PrintShohi.Load("S31000", new DataManager()).DrawClasses);
+			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document })
+			{
+				// Mono's PrintPreviewControl leaves its own controller on the document
+				document.PrintController = new PreviewPrintController();
+				dialog.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "印刷").PerformClick();
+			}
+			Assert.Equal(1, printer.Started);
+		}
+
+		[Fact]
+		public void PrinterPageDrawsAnItemAtItsMillimetrePosition()
+		{
+			DataSet ds = new DataSet();
+			DataTable log = ds.Tables.Add("LOGLST");
+			log.Columns.Add("Date");
+			log.Columns.Add("Operation");
+			log.Columns.Add("FileName");
+			log.Rows.Add("", "開く", "");
+			PrinterPage document = new PrinterPage();
+			document.DrawClassList.AddRange(PrintShohi.Load("LOGLST", ds).DrawClasses);
+			using (Bitmap page = document.Draw())
+			{
+				// LOGLST_Operation: 105 mm from the left, 20 mm from the top, 5 mm high
+				Assert.True(HasInk(page, 105, 20, 108, 25));
+				Assert.False(HasInk(page, 95, 20, 104, 25));
+			}
 		}
 
 		[Fact]

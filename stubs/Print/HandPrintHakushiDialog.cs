@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
@@ -236,9 +237,23 @@ namespace Hand.Fendevio.Lambda.Print
 					if (checkBoxPreview.Checked)
 					{
 						document.PrintMode = PrintMode.PrintPreview;
+						PrintController printController = document.PrintController;
 						using (System.Windows.Forms.PrintPreviewDialog preview = new System.Windows.Forms.PrintPreviewDialog())
 						{
 							preview.Document = document;
+							// Mono's dialog gives its print button (the first of its tool bar) no action and leaves
+							// the preview's PrintController on the document
+							foreach (ToolBar bar in preview.Controls.OfType<ToolBar>())
+							{
+								bar.ButtonClick += (s, e) =>
+								{
+									if (e.Button == bar.Buttons[0])
+									{
+										document.PrintController = printController;
+										document.Print();
+									}
+								};
+							}
 							preview.Size = new Size(800, 900);
 							preview.ShowDialog(this);
 						}

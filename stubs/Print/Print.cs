@@ -285,18 +285,24 @@ namespace Hand.Fendevio.Lambda.Print
 			}
 		}
 
-		/// <summary>Draws one page's items, in millimetres.</summary>
-		public void DrawPage(Graphics g, int pageNo)
+		/// <summary>Draws one page's items, in millimetres, on a preview or on a printer.</summary>
+		public void DrawPage(Graphics g, int pageNo, bool printer)
 		{
-			// millimetres to device pixels (page units in millimetres mis-scale fonts under Mono)
+			// millimetres to device pixels (page units in millimetres mis-scale fonts under Mono); Mono's
+			// printer takes page coordinates as points (1/72 inch) whatever the unit, fonts in points, and
+			// clips away all text drawn in a rectangle
 			g.PageUnit = GraphicsUnit.Pixel;
-			float k = g.DpiX / 25.4f;
+			float k = (printer ? 72f : g.DpiX) / 25.4f;
 			foreach (OutRecClass rec in GetPage(pageNo))
 			{
 				string text = string.Join(Environment.NewLine, rec.Text.Where(t => t != null));
 				RectangleF r = rec.Range;
+				if (printer)
+				{
+					rec.Position.FormatFlags |= StringFormatFlags.NoClip;
+				}
 				// the OCR font: a monospaced family stands in for OCR-B
-				using (Font font = new Font(rec.IsOCRFont ? FontFamily.GenericMonospace : rec.Font.FontFamily, rec.Font.SizeInPoints * 25.4f / 72f * k, rec.Font.Style, GraphicsUnit.Pixel))
+				using (Font font = new Font(rec.IsOCRFont ? FontFamily.GenericMonospace : rec.Font.FontFamily, rec.Font.SizeInPoints * 25.4f / 72f * k, rec.Font.Style, printer ? GraphicsUnit.Point : GraphicsUnit.Pixel))
 				{
 					g.DrawString(text, font, Brushes.Black, new RectangleF(r.X * k, r.Y * k, r.Width * k, r.Height * k), rec.Position);
 				}
@@ -358,7 +364,7 @@ namespace Hand.Fendevio.Lambda.Print
 				return;
 			}
 			DrawClass draw = DrawClassList[drawIndex];
-			draw.DrawPage(e.Graphics, pageNo);
+			draw.DrawPage(e.Graphics, pageNo, !PrintController.IsPreview);
 			if (pageNo < draw.MaxPageNo)
 			{
 				pageNo++;
