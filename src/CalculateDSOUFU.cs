@@ -41,13 +41,12 @@ namespace Hand.Fendevio.Shohi32
                 ? Utility.GengoShortString(5)
                 : D["S03000_T_1_1_34"].S;
 
-            // This reads DSOUFU_T_1_1_2 before the next statement replaces it, so the choice
-            // between 5 and 0 follows the year value left by the previous run.
-            D["DSOUFU_T_1_1_1"].C = D["DSOUFU_T_1_1_2"].C != 0 ? 5 : 0;
-
             D["DSOUFU_T_1_1_2"].C = D["X_SHINKOKUKBNkubunCD"].C != 27
                 ? D["X_TEISYUTSUDAYyy"].C
                 : D["S03000_T_1_1_2"].C;
+
+            // The era code is 5 (令和) when the year just set is not 0.
+            D["DSOUFU_T_1_1_1"].C = D["DSOUFU_T_1_1_2"].C != 0 ? 5 : 0;
 
             D["DSOUFU_T_1_1_3"].C = D["X_SHINKOKUKBNkubunCD"].C != 27
                 ? D["X_TEISYUTSUDAYmm"].C

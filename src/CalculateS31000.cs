@@ -205,8 +205,8 @@ namespace Hand.Fendevio.Shohi32
                 D["S31000_T_6_1_8"].A = FieldAttribute.RW;
                 D["S31000_T_6_1_10"].A = FieldAttribute.RW;
             }
-            D["S31000_T_6_1_2"].S = "";
-            D["S31000_T_6_1_3"].S = "";
+            if (D["S31000_T_6_1_2"].A == FieldAttribute.RW) D["S31000_T_6_1_2"].S = "";
+            if (D["S31000_T_6_1_3"].A == FieldAttribute.RW) D["S31000_T_6_1_3"].S = "";
             switch (D["S31000_T_6_1_3"].S)
             {
                 case "":
@@ -228,8 +228,8 @@ namespace Hand.Fendevio.Shohi32
                     D["S31000_T_6_1_4"].S = "5";
                     break;
             }
-            D["S31000_T_6_1_5"].S = "";
-            D["S31000_T_6_1_6"].S = "";
+            if (D["S31000_T_6_1_5"].A == FieldAttribute.RW) D["S31000_T_6_1_5"].S = "";
+            if (D["S31000_T_6_1_6"].A == FieldAttribute.RW) D["S31000_T_6_1_6"].S = "";
             switch (D["S31000_T_6_1_6"].S)
             {
                 case "":
@@ -254,7 +254,7 @@ namespace Hand.Fendevio.Shohi32
                     D["S31000_T_6_1_7"].S = "9";
                     break;
             }
-            D["S31000_T_6_1_8"].S = "";
+            if (D["S31000_T_6_1_8"].A == FieldAttribute.RW) D["S31000_T_6_1_8"].S = "";
             switch (D["S31000_T_6_1_8"].S)
             {
                 case "":
@@ -282,10 +282,10 @@ namespace Hand.Fendevio.Shohi32
                     D["S31000_T_6_1_9"].S = "9";
                     break;
             }
-            D["S31000_T_6_1_10"].S = "";
-            D["S31000_T_6_1_11"].S = "";
-            D["S31000_T_6_1_12"].S = "";
-            D["S31000_T_6_1_13"].S = "";
+            if (D["S31000_T_6_1_10"].A == FieldAttribute.RW) D["S31000_T_6_1_10"].S = "";
+            if (D["S31000_T_6_1_11"].A == FieldAttribute.RW) D["S31000_T_6_1_11"].S = "";
+            if (D["S31000_T_6_1_12"].A == FieldAttribute.RW) D["S31000_T_6_1_12"].S = "";
+            if (D["S31000_T_6_1_13"].A == FieldAttribute.RW) D["S31000_T_6_1_13"].S = "";
             if ((D["K01000_T_1_1_31"].C == 0))
             {
                 D["K01000_T_1_2_36"].S = "非";

@@ -363,8 +363,8 @@ namespace Hand.Fendevio.Shohi32
                 D["S33000_T_6_1_8"].A = Lambda.FieldAttribute.ReadOnly;
                 D["S33000_T_6_1_10"].A = Lambda.FieldAttribute.ReadOnly;
             }
-            D["S33000_T_6_1_2"].S = "";
-            D["S33000_T_6_1_3"].S = "";    // 金融機関の種類
+            if (D["S33000_T_6_1_2"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_2"].S = "";
+            if (D["S33000_T_6_1_3"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_3"].S = "";    // 金融機関の種類
             switch (D["S33000_T_6_1_3"].S)
             {
                 case "":
@@ -386,8 +386,8 @@ namespace Hand.Fendevio.Shohi32
                     D["S33000_T_6_1_4"].S = "5";
                     break;
             }
-            D["S33000_T_6_1_5"].S = "";
-            D["S33000_T_6_1_6"].S = "";    // 店舗の種類
+            if (D["S33000_T_6_1_5"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_5"].S = "";
+            if (D["S33000_T_6_1_6"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_6"].S = "";    // 店舗の種類
             switch (D["S33000_T_6_1_6"].S)
             {
                 case "":
@@ -412,7 +412,7 @@ namespace Hand.Fendevio.Shohi32
                     D["S33000_T_6_1_7"].S = "9";
                     break;
             }
-            D["S33000_T_6_1_8"].S = "";    // 預金口座の種類
+            if (D["S33000_T_6_1_8"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_8"].S = "";    // 預金口座の種類
             switch (D["S33000_T_6_1_8"].S)
             {
                 case "":
@@ -440,10 +440,10 @@ namespace Hand.Fendevio.Shohi32
                     D["S33000_T_6_1_9"].S = "9";
                     break;
             }
-            D["S33000_T_6_1_10"].S = "";
-            D["S33000_T_6_1_11"].S = "";
-            D["S33000_T_6_1_12"].S = "";
-            D["S33000_T_6_1_13"].S = "";
+            if (D["S33000_T_6_1_10"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_10"].S = "";
+            if (D["S33000_T_6_1_11"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_11"].S = "";
+            if (D["S33000_T_6_1_12"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_12"].S = "";
+            if (D["S33000_T_6_1_13"].A == Lambda.FieldAttribute.ReadOnly) D["S33000_T_6_1_13"].S = "";
 
             if (D["K01000_T_1_1_31"].C == 0)
             {

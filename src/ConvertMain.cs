@@ -32,9 +32,10 @@ namespace Hand.Fendevio.Shohi32
 
             System.Reflection.Assembly assm = System.Reflection.Assembly.GetExecutingAssembly();
             string result = "Hand.Fendevio.Shohi32.MenuData" + (isYotei_ ? "_Yotei" : "") + ".xml";
-            StreamReader sr = new StreamReader(assm.GetManifestResourceStream(result), System.Text.Encoding.GetEncoding("UTF-8"));
-
-            mainMenuDataSet_.ReadXml(sr);
+            using (StreamReader sr = new StreamReader(assm.GetManifestResourceStream(result), System.Text.Encoding.GetEncoding("UTF-8")))
+            {
+                mainMenuDataSet_.ReadXml(sr);
+            }
             if (dm_.T.Tables.Contains("MainMenu"))
             {
                 dm_.T.Tables.Remove("MainMenu");

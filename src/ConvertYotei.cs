@@ -473,7 +473,7 @@ namespace Hand.Fendevio.Shohi32
                 D["H04200_T_1_2_15"].A = FieldAttribute.直接入力;
                 D["H04200_T_1_3_15"].A = FieldAttribute.直接入力;
 
-                //Ｈ０５１００（５～３７欄、７～１２欄は４列目まで）
+                //Ｈ０５１００（５～３７欄、７～１２欄は５列目まで）
                 for (int row = 5; row <= 37; row++)
                 {
                     int lastColumn = (row >= 7 && row <= 12) ? 5 : 4;

@@ -87,6 +87,7 @@ namespace Hand.Fendevio.Shohi32
             {
                 e.Graphics.DrawLine(pen, rowHeaderWidth, y, x, y);
             }
+            pen.Dispose();
         }
 
         /// <summary>
@@ -266,7 +267,7 @@ namespace Hand.Fendevio.Shohi32
             catch { }
             finally
             {
-                this.ResumeLayout();
+                this.tabPrintList.ResumeLayout();
             }
         }
 

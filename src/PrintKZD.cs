@@ -263,6 +263,10 @@ namespace Hand.Fendevio.Shohi32{
                                 outrec_.Text[0] = "平成";
                                 break;
 
+                            case 5:
+                                outrec_.Text[0] = "令和";
+                                break;
+
                             default:
                                 outrec_.Text[0] = string.Empty;
                                 break;

@@ -361,6 +361,9 @@ namespace Hand.Fendevio.Shohi32
                     case ("4"):
                         outrec_.Text[0] = "平成";
                         break;
+                    case ("5"):
+                        outrec_.Text[0] = "令和";
+                        break;
                     default:
                         outrec_.IsPrint = false;
                         break;

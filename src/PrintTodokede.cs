@@ -416,6 +416,7 @@ namespace Hand.Fendevio.Shohi32
                                 case "2": outrec_.Text[0] = "大正"; break;
                                 case "3": outrec_.Text[0] = "昭和"; break;
                                 case "4": outrec_.Text[0] = "平成"; break;
+                                case "5": outrec_.Text[0] = "令和"; break;
                                 default:
                                     outrec_.IsPrint = false;
                                     break;

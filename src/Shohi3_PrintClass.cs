@@ -238,6 +238,10 @@ namespace Hand.Fendevio.Shohi32
                             {
                                 outrec_.Text[0] = "平成";
                             }
+                            else if (outrec_.Text[0].Equals("5"))
+                            {
+                                outrec_.Text[0] = "令和";
+                            }
                             else
                             {
                                 outrec_.Text[0] = ""; // 初期値は空白とする。

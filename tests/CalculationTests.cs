@@ -46,6 +46,41 @@ namespace Hand.Fendevio.Shohi32.Tests
 		}
 
 		[Fact]
+		public void EnteredPurchasesAndAlternativeRatioOfTheDeductionTableStay()
+		{
+			// on top of the general file: 6.3% purchases (tax included) for taxable sales 1,080,000, common 216,000;
+			// an alternative ratio of 1/2
+			DataManager D = Open("K01000_T_1_1_26", "0", "K01000_T_1_1_27", "1", "K01000_T_1_1_28", "0",
+				"M01001_T_1_1_1", "1", "M01001_T_2_1_5", "10000000", "M02001_T_2_1_5", "5500000",
+				"M02001_T_2_1_3", "1080000", "M02001_T_2_2_3", "216000", "M02001_T_4_1_2", "1", "M02001_T_4_1_3", "2").D;
+			Assert.Equal(1080000m, D["M02001_T_2_1_3"].C);
+			Assert.Equal(1296000m, D["M02001_T_2_4_3"].C);
+			// 1,080,000 x 6.3/108 = 63,000 and 5,500,000 x 7.8/110 = 390,000, plus half of the common 12,600
+			Assert.Equal(63000m, D["M02001_T_2_1_8"].C);
+			Assert.Equal(459300m, D["M02001_T_4_1_4"].C);
+		}
+
+		[Theory]
+		[InlineData("S31000")]
+		[InlineData("S33000")]
+		public void EnteredRefundAccountStaysAndGetsItsCodes(string form)
+		{
+			DataManager D = Open(form + "_T_6_1_2", "青空", form + "_T_6_1_3", "銀行", form + "_T_6_1_5", "本町",
+				form + "_T_6_1_6", "支店", form + "_T_6_1_8", "普通", form + "_T_6_1_10", "1234567", form + "_T_6_1_11", "12345").D;
+			Assert.Equal("青空", D[form + "_T_6_1_2"].S);
+			Assert.Equal("1", D[form + "_T_6_1_4"].S);
+			Assert.Equal("本町", D[form + "_T_6_1_5"].S);
+			Assert.Equal("2", D[form + "_T_6_1_7"].S);
+			Assert.Equal("1", D[form + "_T_6_1_9"].S);
+			Assert.Equal("1234567", D[form + "_T_6_1_10"].S);
+			// a bank account closes the postal savings fields
+			Assert.Equal("", D[form + "_T_6_1_11"].S);
+			D.SetUserValue(form + "_T_6_1_1", "1");
+			Assert.Equal("", D[form + "_T_6_1_2"].S);
+			Assert.Equal("0", D[form + "_T_6_1_4"].S);
+		}
+
+		[Fact]
 		public void SimplifiedTaxationFileGivesTheTaxOfItsForms()
 		{
 			DataManager D = Open("K01000_T_1_1_26", "1", "K01000_T_1_1_27", "1", "K01000_T_1_1_28", "0",

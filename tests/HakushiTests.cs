@@ -55,6 +55,11 @@ namespace Hand.Fendevio.Shohi32.Tests
 				UltraTabControl list = Find<UltraTabControl>(dialog, "tabPrintList");
 				Assert.Equal(tabs, string.Join(" ", list.Tabs.Where(t => t.Visible).Select(t => t.Text)));
 				Assert.Equal("申告書", list.SelectedTab.Text);
+				// Shown resumes the layout it suspended
+				bool laidOut = false;
+				list.Layout += (s, e) => laidOut = true;
+				list.PerformLayout();
+				Assert.True(laidOut);
 			}
 		}
 

@@ -109,6 +109,17 @@ namespace Hand.Fendevio.Shohi32.Tests
 			Assert.Equal("令和", Text(page, "T01000_T_1_1_42"));
 		}
 
+		[Theory]
+		[InlineData("T01000", "T01000_T_1_1_1")]
+		[InlineData("S03000", "S03000_T_1_1_1")]
+		[InlineData("DSOUFU", "DSOUFU_T_1_1_1")]
+		public void EraCodeFivePrintsReiwa(string id, string field)
+		{
+			DataManager dm = new DataManager();
+			dm[field].S = "5";
+			Assert.Equal("令和", Text(Page(id, dm), field));
+		}
+
 		[Fact]
 		public void PaymentSlipPrintsTheTotalWithAYenSignAndTheNumberInNarrowDigits()
 		{
