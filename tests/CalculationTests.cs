@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Hand.Fendevio.Lambda;
 using Xunit;
 
@@ -23,11 +24,12 @@ namespace Hand.Fendevio.Shohi32.Tests
 			return form;
 		}
 
-		/// <summary>A corporation's final return, general taxation, 7.8% only: sales 10,000,000 (tax excluded), purchases 5,500,000 (tax included).</summary>
-		internal static FormMain OpenGeneral()
+		/// <summary>A corporation's final return, general taxation, 7.8% only: sales 10,000,000 (tax excluded), purchases 5,500,000 (tax included),
+		/// with any further inputs given.</summary>
+		internal static FormMain OpenGeneral(params string[] moreFieldsAndValues)
 		{
-			return Open("K01000_T_1_1_26", "0", "K01000_T_1_1_27", "1", "K01000_T_1_1_28", "0",
-				"M01001_T_1_1_1", "1", "M01001_T_2_1_5", "10000000", "M02001_T_2_1_5", "5500000");
+			return Open(new[] { "K01000_T_1_1_26", "0", "K01000_T_1_1_27", "1", "K01000_T_1_1_28", "0",
+				"M01001_T_1_1_1", "1", "M01001_T_2_1_5", "10000000", "M02001_T_2_1_5", "5500000" }.Concat(moreFieldsAndValues).ToArray());
 		}
 
 		[Fact]
@@ -50,9 +52,7 @@ namespace Hand.Fendevio.Shohi32.Tests
 		{
 			// on top of the general file: 6.3% purchases (tax included) for taxable sales 1,080,000, common 216,000;
 			// an alternative ratio of 1/2
-			DataManager D = Open("K01000_T_1_1_26", "0", "K01000_T_1_1_27", "1", "K01000_T_1_1_28", "0",
-				"M01001_T_1_1_1", "1", "M01001_T_2_1_5", "10000000", "M02001_T_2_1_5", "5500000",
-				"M02001_T_2_1_3", "1080000", "M02001_T_2_2_3", "216000", "M02001_T_4_1_2", "1", "M02001_T_4_1_3", "2").D;
+			DataManager D = OpenGeneral("M02001_T_2_1_3", "1080000", "M02001_T_2_2_3", "216000", "M02001_T_4_1_2", "1", "M02001_T_4_1_3", "2").D;
 			Assert.Equal(1080000m, D["M02001_T_2_1_3"].C);
 			Assert.Equal(1296000m, D["M02001_T_2_4_3"].C);
 			// 1,080,000 x 6.3/108 = 63,000 and 5,500,000 x 7.8/110 = 390,000, plus half of the common 12,600
