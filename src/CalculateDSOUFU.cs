@@ -37,28 +37,28 @@ namespace Hand.Fendevio.Shohi32
 
             // Every filing code except 27 gets the short era name of 令和; code 27 copies the era
             // text from S03000.
-            D["DSOUFU_T_1_1_10"].S = D["X_SHINKOKUKBNkubunCD"].C != 27
+            D["DSOUFU_T_1_1_10"].S = D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei
                 ? Utility.GengoShortString(5)
                 : D["S03000_T_1_1_34"].S;
 
-            D["DSOUFU_T_1_1_2"].C = D["X_SHINKOKUKBNkubunCD"].C != 27
+            D["DSOUFU_T_1_1_2"].C = D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei
                 ? D["X_TEISYUTSUDAYyy"].C
                 : D["S03000_T_1_1_2"].C;
 
             // The era code is 5 (令和) when the year just set is not 0.
             D["DSOUFU_T_1_1_1"].C = D["DSOUFU_T_1_1_2"].C != 0 ? 5 : 0;
 
-            D["DSOUFU_T_1_1_3"].C = D["X_SHINKOKUKBNkubunCD"].C != 27
+            D["DSOUFU_T_1_1_3"].C = D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei
                 ? D["X_TEISYUTSUDAYmm"].C
                 : D["S03000_T_1_1_3"].C;
 
-            D["DSOUFU_T_1_1_4"].C = D["X_SHINKOKUKBNkubunCD"].C != 27
+            D["DSOUFU_T_1_1_4"].C = D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei
                 ? D["X_TEISYUTSUDAYdd"].C
                 : D["S03000_T_1_1_4"].C;
 
             D["DSOUFU_T_1_1_5"].S = D["X_ZEIMUSHOzeimushoNM"].S + "税務署長";
 
-            if (D["X_SHINKOKUKBNkubunCD"].I != 27)
+            if (D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei)
             {
                 // K01000_T_1_1_26 chooses the source screen: S31000 when 0 and S33000 otherwise.
                 // In either case the text is copied only when that screen's T_7_1_9 is 0 and

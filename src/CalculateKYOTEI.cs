@@ -9,7 +9,7 @@ namespace Hand.Fendevio.Shohi32 {
 
 		// 関数の処理
 		public void Calculate(DataManager D,EventArgs eventArgs_) {
-			D["X_SHINKOKUKBNkubunCD"].C = 27;
+			D["X_SHINKOKUKBNkubunCD"].C = (int)ShinkokuKubunCD.Yotei;
 
 			// 法人か個人かの配置
 			if(D["K01000_T_1_1_28"].C == 0) {

@@ -24,7 +24,7 @@ namespace Hand.Fendevio.Shohi32
 
 		public static void AllExecute(DataManager D, EventArgs eventArgs_)
 		{
-			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Yotei);
 			foreach (ICalculate item in calculateOrder)
 			{
 				item.Calculate(D, eventArgs_);
@@ -158,14 +158,14 @@ namespace Hand.Fendevio.Shohi32
 				if ((eventArgs_ as DataItemEventArgs).fieldName.StartsWith("X_"))
 				{
 					text = "K01000";
-					text = ((D["X_SHINKOKUKBNkubunCD"].I != 27) ? "K01000" : "KYOTEI");
+					text = ((D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
 				}
 				else
 				{
 					text = (eventArgs_ as DataItemEventArgs).fieldName.Substring(0, 6);
 					if (text == "K01000")
 					{
-						text = ((D["X_SHINKOKUKBNkubunCD"].I != 27) ? "K01000" : "KYOTEI");
+						text = ((D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
 					}
 					else if (text == "M15000")
 					{
@@ -182,7 +182,7 @@ namespace Hand.Fendevio.Shohi32
 			{
 				text = (eventArgs_ as DataRowChangeEventArgs).Row.Table.TableName.Substring(0, 6);
 			}
-			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Yotei);
 			int num = int.MaxValue;
 			for (int i = 0; i < calculateOrder.Count; i++)
 			{
@@ -200,7 +200,7 @@ namespace Hand.Fendevio.Shohi32
 
 		public override void AllExecute(EventArgs eventArgs_)
 		{
-			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == 27);
+			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Yotei);
 			foreach (ICalculate item in calculateOrder)
 			{
 				item.Calculate(D, eventArgs_);

@@ -956,13 +956,13 @@ namespace Hand.Fendevio.Shohi32
                 D.DeleteField("K01000_T_3_1_7");
                 D.DeleteField("K01000_T_3_1_8");
                 D.DeleteField("K01000_T_3_1_10");
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27) {
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei) {
                     D.DeleteField("S31000_T_1_1_10");
                 }
                 else {
                     D["S31000_T_1_1_10"].SS = Convert.ToString(D["M16000_T_1_12_8"].C);
                 }
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27) {
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei) {
                     D.DeleteField("S31000_T_1_1_21");
                 }
                 else {
@@ -1004,13 +1004,13 @@ namespace Hand.Fendevio.Shohi32
                 }
                 D["S31000_T_7_1_9"].SS = "1";
                 D["S31000_T_7_1_10"].SS = "1";
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27) {
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei) {
                     D.DeleteField("S33000_T_1_1_10");
                 }
                 else {
                     D["S33000_T_1_1_10"].SS = Convert.ToString(D["M16000_T_1_12_8"].C);
                 }
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27) {
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei) {
                     D.DeleteField("S33000_T_1_1_21");
                 }
                 else {

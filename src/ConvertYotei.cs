@@ -19,7 +19,7 @@ namespace Hand.Fendevio.Shohi32
             try
             {
                 //申告区分
-                D["X_SHINKOKUKBNkubunCD"].I = 27;
+                D["X_SHINKOKUKBNkubunCD"].I = (int)ShinkokuKubunCD.Yotei;
 
                 //外部課税留保額1（２２の①から⑧までの合計（マイナスの場合は０））
                 D["K01000_T_1_1_25"].SS = Convert.ToString(D["K01000_T_1_1_31"].I == 1 ? D["K01000_T_1_1_34"].C : 0);
@@ -839,7 +839,7 @@ namespace Hand.Fendevio.Shohi32
                 D["K01000_T_1_1_27"].SS = "1";
 
                 //Ｓ３１０７（中間申告対象期間　開始）
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei)
                 {
                     D.DeleteField("S31000_T_1_1_10");
                 }
@@ -849,7 +849,7 @@ namespace Hand.Fendevio.Shohi32
                 }
 
                 //Ｓ３１０８（中間申告対象期間　終了）
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei)
                 {
                     D.DeleteField("S31000_T_1_1_21");
                 }
@@ -883,7 +883,7 @@ namespace Hand.Fendevio.Shohi32
                 }
 
                 //Ｓ３３７（中間申告対象期間　開始）
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei)
                 {
                     D.DeleteField("S33000_T_1_1_10");
                 }
@@ -893,7 +893,7 @@ namespace Hand.Fendevio.Shohi32
                 }
 
                 //Ｓ３３８（中間申告対象期間　終了）
-                if (D["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (D["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei)
                 {
                     D.DeleteField("S33000_T_1_1_21");
                 }

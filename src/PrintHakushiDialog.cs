@@ -22,7 +22,7 @@ namespace Hand.Fendevio.Shohi32
         /// </summary>
         string ID;
         /// <summary>
-        /// True when X_SHINKOKUKBNkubunCD is 27. It is set in Load, so every load and save of the
+        /// True when X_SHINKOKUKBNkubunCD is ShinkokuKubunCD.Yotei. It is set in Load, so every load and save of the
         /// print settings depends on Load having run first.
         /// </summary>
         bool IsYotei;
@@ -145,7 +145,7 @@ namespace Hand.Fendevio.Shohi32
             handDataGridView2.Columns[0].Visible = false;
             
             // 申告予定
-            IsYotei = (DataManager["X_SHINKOKUKBNkubunCD"].C == 27);
+            IsYotei = (DataManager["X_SHINKOKUKBNkubunCD"].C == (int)ShinkokuKubunCD.Yotei);
 
             // The colour and black-and-white split applies only when the return is not a 申告予定 one;
             // otherwise the grid keeps its rows as SetHandGridView built them.
@@ -228,7 +228,7 @@ namespace Hand.Fendevio.Shohi32
                     if (tab == this.tabPage4.Tab)	// 納付書Tab
                     {
                         // The 納付書 tab is hidden exactly when the return is a 申告予定 one.
-                        tab.Visible = (DataManager["X_SHINKOKUKBNkubunCD"].C != 27);
+                        tab.Visible = (DataManager["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei);
                     }
                     else if (tab == this.tabPage5.Tab)	// 一覧表Tab
                     {
@@ -285,7 +285,7 @@ namespace Hand.Fendevio.Shohi32
                 // example, with _26 = 0 and _28 = 1 only S31001 and S32001 pass among the S3
                 // forms. With _26 = 0 and _27 = 0, H01100, H01200, H02100 and H02222 pass, and
                 // H01300 and H02300 do not.
-                if (DataManager["X_SHINKOKUKBNkubunCD"].C != 27)
+                if (DataManager["X_SHINKOKUKBNkubunCD"].C != (int)ShinkokuKubunCD.Yotei)
                     switch (ID_)
                     {
                         case "K01000":
