@@ -152,47 +152,45 @@ namespace Hand.Fendevio.Shohi32
 
 		public override void Execute(object sender_, EventArgs eventArgs_)
 		{
-			string text = "";
+			string formName = "";
 			if (eventArgs_ is DataItemEventArgs)
 			{
 				if ((eventArgs_ as DataItemEventArgs).fieldName.StartsWith("X_"))
 				{
-					text = "K01000";
-					text = ((D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
+					formName = ((D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
 				}
 				else
 				{
-					text = (eventArgs_ as DataItemEventArgs).fieldName.Substring(0, 6);
-					if (text == "K01000")
+					formName = (eventArgs_ as DataItemEventArgs).fieldName.Substring(0, 6);
+					if (formName == "K01000")
 					{
-						text = ((D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
+						formName = ((D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
 					}
-					else if (text == "M15000")
+					else if (formName == "M15000")
 					{
-						text = "S03000";
+						formName = "S03000";
 					}
 				}
 			}
 			else if (eventArgs_ is DataColumnChangeEventArgs)
 			{
-				text = (eventArgs_ as DataColumnChangeEventArgs).Column.Table.TableName.Substring(0, 6);
-				(eventArgs_ as DataColumnChangeEventArgs).Column.ColumnName.ToString();
+				formName = (eventArgs_ as DataColumnChangeEventArgs).Column.Table.TableName.Substring(0, 6);
 			}
 			else if (eventArgs_ is DataRowChangeEventArgs)
 			{
-				text = (eventArgs_ as DataRowChangeEventArgs).Row.Table.TableName.Substring(0, 6);
+				formName = (eventArgs_ as DataRowChangeEventArgs).Row.Table.TableName.Substring(0, 6);
 			}
 			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Yotei);
-			int num = int.MaxValue;
+			int startIndex = int.MaxValue;
 			for (int i = 0; i < calculateOrder.Count; i++)
 			{
-				if (text == calculateOrder[i].FormName)
+				if (formName == calculateOrder[i].FormName)
 				{
-					num = i;
+					startIndex = i;
 					break;
 				}
 			}
-			for (int j = num; j < calculateOrder.Count; j++)
+			for (int j = startIndex; j < calculateOrder.Count; j++)
 			{
 				calculateOrder[j].Calculate(D, eventArgs_);
 			}
