@@ -134,7 +134,7 @@ namespace Hand.Fendevio.Shohi32
                 // ---------------------------------
                 // 申告書選択状態の設定
                 // ---------------------------------
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     // 申告書選択済み
                     D["KZDAIR_T_5_3_1"].SS = "1";
                     // 消費税の申告書選択時
@@ -156,7 +156,7 @@ namespace Hand.Fendevio.Shohi32
                 // 申告年度NSHOHIBEFORE
                 D["NSHOHI_T_1_1_3"].SS = "2";
 
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     if (D["K01000_T_4_1_4"].I == 1) {
                         if (D["K01000_T_1_1_31"].I == 1) {
                             if (D["X_SHINKOKUKBNkubunCD"].C == 1 || D["X_SHINKOKUKBNkubunCD"].C == 3) {
@@ -969,7 +969,7 @@ namespace Hand.Fendevio.Shohi32
                     D["S31000_T_1_1_21"].SS = Convert.ToString(D["M16000_T_1_12_9"].C);
                 }
 
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     if (D["K01000_T_4_1_4"].C == 0) {
 			            //　　　　修正内容・理由
                         D["S31000_T_3_1_1"].SS = Convert.ToString(D["S01000_T_3_1_1"].C);
@@ -999,7 +999,7 @@ namespace Hand.Fendevio.Shohi32
                     }
                 }
                 //　　　　理由
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     D["S31000_T_7_1_8"].SS = "新型コロナウイルスによる申告・納付期限延長申請";
                 }
                 D["S31000_T_7_1_9"].SS = "1";
@@ -1017,7 +1017,7 @@ namespace Hand.Fendevio.Shohi32
                     D["S33000_T_1_1_21"].SS = Convert.ToString(D["M16000_T_1_12_9"].C);
                 }
 
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     if (D["K01000_T_4_1_4"].C == 0) {
 			            //　　　　修正内容・理由
                         D["S33000_T_3_1_1"].SS = Convert.ToString(D["S02000_T_3_1_1"].C);
@@ -1047,7 +1047,7 @@ namespace Hand.Fendevio.Shohi32
                     }
                 }
                 //　　　　理由
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     D["S33000_T_7_1_8"].SS = "新型コロナウイルスによる申告・納付期限延長申請";
                 }
                 D["S33000_T_7_1_9"].SS = "1";
@@ -1221,7 +1221,7 @@ namespace Hand.Fendevio.Shohi32
                 D.DeleteField("M01001_T_4_2_1");
                 D.DeleteField("M01001_T_4_2_2");
                 D.DeleteField("M01001_T_3_1_1");
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     if(Convert.ToSingle(D.FileVersion) <= 1.02f || (Convert.ToSingle(D.FileVersion) > 1.02f && D["K01000_T_4_1_4"].C == 0)) {
                         D["M01001_T_1_1_1"].SS = Convert.ToString(D["M01000_T_1_1_1"].C);
                     }
@@ -1274,7 +1274,7 @@ namespace Hand.Fendevio.Shohi32
                 D.DeleteField("M02001_T_5_3_2");
                 D.DeleteField("M02001_T_4_1_2");
                 D.DeleteField("M02001_T_4_1_3");
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     if (Convert.ToSingle(D.FileVersion) <= 1.02f || (Convert.ToSingle(D.FileVersion) > 1.02f && D["K01000_T_4_1_4"].C == 0)) {
                         D["M02001_T_1_1_1"].SS = Convert.ToString(D["M02000_T_1_1_1"].C);
                     }
@@ -1341,7 +1341,7 @@ namespace Hand.Fendevio.Shohi32
                 D.DeleteField("M03001_T_2_2_29");
                 D.DeleteField("M03001_T_2_2_30");
                 D.DeleteField("M03001_T_3_1_1");
-                if (D.FileEdition == "2019") {
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA) {
                     if (Convert.ToSingle(D.FileVersion) <= 1.02f || (Convert.ToSingle(D.FileVersion) > 1.02f && D["K01000_T_4_1_4"].C == 0)) {
                         D["M03001_T_1_1_1"].SS = Convert.ToString(D["M03000_T_1_1_1"].C);
                     }

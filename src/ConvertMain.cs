@@ -76,12 +76,12 @@ namespace Hand.Fendevio.Shohi32
                 ConvertKurikoshi.Kurikoshi(D);
 
                 //バージョンアップ対応
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     //2019年度所得税（令和元年分以降）の消費税申告書様式（簡易課税用）にあわせたもの
                     DeleteR1ToR2AfterConvert(D);
                 }
-                else if (D.FileEdition == 2020.ToString() && D.FileVersion == "1.0")
+                else if (D.FileEdition == Program.CHRISTIAN_ERA.ToString() && D.FileVersion == "1.0")
                 {
                     DeleteR2V100ToR2V200(D);
                 }
@@ -134,12 +134,12 @@ namespace Hand.Fendevio.Shohi32
                     ConvertYotei.Execute(D);
 
                     //バージョンアップ対応
-                    if (D.FileEdition == "2019")
+                    if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                     {
                         //2019年度所得税（令和元年分以降）の消費税申告書様式（簡易課税用）にあわせたもの
                         DeleteR1ToR2AfterConvert(D);
                     }
-                    else if (D.FileEdition == 2020.ToString() && D.FileVersion == "1.0")
+                    else if (D.FileEdition == Program.CHRISTIAN_ERA.ToString() && D.FileVersion == "1.0")
                     {
                         DeleteR2V100ToR2V200(D);
                     }
@@ -173,7 +173,7 @@ namespace Hand.Fendevio.Shohi32
 
                 ConvertSyusei.Execute(D);
 
-                if (D.FileEdition == 2020.ToString() && D.FileVersion == "1.0")
+                if (D.FileEdition == Program.CHRISTIAN_ERA.ToString() && D.FileVersion == "1.0")
                 {
                     DeleteR2V100ToR2V200(D);
                 }
@@ -218,7 +218,7 @@ namespace Hand.Fendevio.Shohi32
 
                 //バージョンアップ対応
                 //2019年度所得税（令和元年分以降）の消費税申告書様式（簡易課税用）にあわせたもの
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     DeleteR1ToR2(D);
 
@@ -229,7 +229,7 @@ namespace Hand.Fendevio.Shohi32
                 //2019年度所得税（令和元年分以降）の消費税申告書
                 //条項の記載なし対応/計算に必要な項目が無い対応
                 //特定課税仕入れ対応
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     if (D.FileVersion == "1.0" || D.FileVersion == "1.01" || D.FileVersion == "1.02")
                     {
@@ -255,7 +255,7 @@ namespace Hand.Fendevio.Shohi32
                 }
 
                 //OCR取込対応
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     if (D.FileVersion == "1.0" || D.FileVersion == "1.01" || D.FileVersion == "1.02" || D.FileVersion == "2.0")
                     {
@@ -278,7 +278,7 @@ namespace Hand.Fendevio.Shohi32
                 }
 
                 //2020年度所得税（令和2年分以降）の消費税申告書
-                if (D.FileEdition == 2020.ToString() && D.FileVersion == "1.0")
+                if (D.FileEdition == Program.CHRISTIAN_ERA.ToString() && D.FileVersion == "1.0")
                 {
                     //繰越変換を実行した場合はしない。
                     //変換前に表示しているはず

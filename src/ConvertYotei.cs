@@ -46,7 +46,7 @@ namespace Hand.Fendevio.Shohi32
                                                                 D["S02000_T_1_1_9"].C);
 
                 //2019年版は仕様が異なるため、別途算出
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     if (D["K01000_T_1_1_26"].I == 0)
                     {
@@ -174,7 +174,7 @@ namespace Hand.Fendevio.Shohi32
                 D["T34000_T_1_1_6"].SS = "0";  //２　本邦源泉所得に係る所得から控除した所得（T34/48へ移行）
 
                 //他所得有明細書
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     D["KZDAIR_T_5_3_1"].SS = "1"; //退職所得の受給に関する申告書（３４３へ移行）
                 }
@@ -198,7 +198,7 @@ namespace Hand.Fendevio.Shohi32
                 D["X_KAZEIKIKANTOdd"].SS = D["K01000_T_2_1_6"].S; //終了　日
 
                 //法人額（F3-37/30へ移行）2018ー＞かぶせ
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     if (D["K01000_T_4_1_4"].I == 1)
                     {
@@ -257,7 +257,7 @@ namespace Hand.Fendevio.Shohi32
                 D["S31000_T_1_1_24"].A = FieldAttribute.電卓入力; //備考
 
                 //F7：延長申告を行う理由等（29～１１へ移行）
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     D["S31000_T_7_1_8"].SS = "新型コロナウイルスによる申告・納付期限延長申請";
                 }
@@ -305,7 +305,7 @@ namespace Hand.Fendevio.Shohi32
                 D["S33000_T_4_2_6"].A = FieldAttribute.直接入力;  //備考（（「要控除対象配偶者」欄の区分が「長期図書省扶」又は「特別図書省扶」の場合は、控除対象配偶者の数には含めません。）
 
                 //F7：延長申告を行う理由等（２９～１１へ移行）
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     D["S33000_T_7_1_8"].SS = "新型コロナウイルスによる申告・納付期限延長申請";
                 }
@@ -858,7 +858,7 @@ namespace Hand.Fendevio.Shohi32
                     D["S31000_T_1_1_21"].SS = Convert.ToString(D["M16000_T_1_12_9"].C); //F1-③へ移行
                 }
 
-                if (D.FileEdition == "2019" && D["K01000_T_4_1_4"].C == 0m)
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA && D["K01000_T_4_1_4"].C == 0m)
                 {
                     D["S31000_T_3_1_1"].SS = Convert.ToString(D["S01000_T_3_1_1"].C);
                     D["S31000_T_3_1_2"].SS = Convert.ToString(D["S01000_T_3_1_2"].C);
@@ -902,7 +902,7 @@ namespace Hand.Fendevio.Shohi32
                     D["S33000_T_1_1_21"].SS = Convert.ToString(D["M16000_T_1_12_9"].C); //F1-④へ移行
                 }
 
-                if (D.FileEdition == "2019" && D["K01000_T_4_1_4"].C == 0m)
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA && D["K01000_T_4_1_4"].C == 0m)
                 {
                     D["S33000_T_3_1_1"].SS = Convert.ToString(D["S02000_T_3_1_1"].C);
                     D["S33000_T_3_1_2"].SS = Convert.ToString(D["S02000_T_3_1_2"].C);
@@ -1105,7 +1105,7 @@ namespace Hand.Fendevio.Shohi32
                 D.DeleteField("M01001_T_4_2_1");
                 D.DeleteField("M01001_T_4_2_2");
                 D.DeleteField("M01001_T_3_1_1");
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     // 別表１しか送信しない場合の対応
                     if (Convert.ToSingle(D.FileVersion) <= 1.02f || (Convert.ToSingle(D.FileVersion) > 1.02f && D["K01000_T_4_1_4"].C == 0m))
@@ -1163,7 +1163,7 @@ namespace Hand.Fendevio.Shohi32
                 D.DeleteField("M02001_T_5_3_2");
                 D.DeleteField("M02001_T_4_1_2");
                 D.DeleteField("M02001_T_4_1_3");
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     // 別表１しか送信しない場合の対応
                     if (Convert.ToSingle(D.FileVersion) <= 1.02f || (Convert.ToSingle(D.FileVersion) > 1.02f && D["K01000_T_4_1_4"].C == 0m))
@@ -1235,7 +1235,7 @@ namespace Hand.Fendevio.Shohi32
                 D.DeleteField("M03001_T_2_2_29");
                 D.DeleteField("M03001_T_2_2_30");
                 D.DeleteField("M03001_T_3_1_1");
-                if (D.FileEdition == "2019")
+                if (D.FileEdition == Program.OLDCHRISTIAN_ERA)
                 {
                     // 別表１しか送信しない場合の対応
                     if (Convert.ToSingle(D.FileVersion) <= 1.02f || (Convert.ToSingle(D.FileVersion) > 1.02f && D["K01000_T_4_1_4"].C == 0m))
