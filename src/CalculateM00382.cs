@@ -24,16 +24,16 @@ namespace Hand.Fendevio.Shohi32
 		{
             try
             {
-                DataRow[] Row = D.T.Tables["M003821"].Select("", "VIEWIDX");
-                DataRow Row_;
+                DataRow[] rows = D.T.Tables["M003821"].Select("", "VIEWIDX");
+                DataRow Row;
 
                 decimal total2 = 0;     //合計2
                 decimal total3 = 0;     //合計3
 
-                for (int i = 0; i < Row.Length; i++)
+                for (int i = 0; i < rows.Length; i++)
                 {
-                    Row_ = Row[i];
-                    Row_.BeginEdit();
+                    Row = rows[i];
+                    Row.BeginEdit();
 
                     // ◆計算式◆
                     //
@@ -49,66 +49,66 @@ namespace Hand.Fendevio.Shohi32
                     //
 
                     // （４）＝（１）＋（２）＋（３）
-                    if (Utility.DataFieldInputCheck((byte)Row_["A_C4"]))
+                    if (Utility.DataFieldInputCheck((byte)Row["A_C4"]))
                     {
-                        Row_["C4"] = (decimal)Row_["C1"] + (decimal)Row_["C2"] + (decimal)Row_["C3"];
+                        Row["C4"] = (decimal)Row["C1"] + (decimal)Row["C2"] + (decimal)Row["C3"];
                     }
 
                     // （６）＝INT[（５）÷（４）×100]
-                    if (Utility.DataFieldInputCheck((byte)Row_["A_C6"]))
+                    if (Utility.DataFieldInputCheck((byte)Row["A_C6"]))
                     {
-                        Row_["C6"] = (decimal)Row_["C4"] == 0 ? 0 : Utility.RoundDown((decimal)Row_["C5"] / (decimal)Row_["C4"] * 100, 0);
+                        Row["C6"] = (decimal)Row["C4"] == 0 ? 0 : Utility.RoundDown((decimal)Row["C5"] / (decimal)Row["C4"] * 100, 0);
                     }
 
                     // （８）
-                    if (Utility.DataFieldInputCheck((byte)Row_["A_C8"]))
+                    if (Utility.DataFieldInputCheck((byte)Row["A_C8"]))
                     {
                         decimal bun=0;      //内税税額計算用の分子数
                         
                         // 　【（６）が50%ルールの場合】（８）＝INT[Ａ×１００／１０８]
                         // 算式：（７）×（５）÷（４）×$50ルール$÷２ ⇒ INT[Ａ×１００／１０８]
-                        if ((decimal)Row_["C4"] * (decimal)Row_["C5"] == 0 && (byte)Row_["A_C6"] == 3 && (decimal)Row_["C6"] == 50)
+                        if ((decimal)Row["C4"] * (decimal)Row["C5"] == 0 && (byte)Row["A_C6"] == 3 && (decimal)Row["C6"] == 50)
                         {
-                            bun = Utility.RoundDown((decimal)Row_["C7"] * 0.5m * 100 / 108, 0);
+                            bun = Utility.RoundDown((decimal)Row["C7"] * 0.5m * 100 / 108, 0);
                         }
                         else
                         {
                             // 　【（６）が50%ルールでない場合】
                             // 算式：（８）＝INT[（７）×（５）÷（４）×１００／１０８]
-                            bun = (decimal)Row_["C4"] == 0 ? 0 : Utility.RoundDown((decimal)Row_["C7"] * (decimal)Row_["C5"] / (decimal)Row_["C4"] * 100 / 108, 0);
+                            bun = (decimal)Row["C4"] == 0 ? 0 : Utility.RoundDown((decimal)Row["C7"] * (decimal)Row["C5"] / (decimal)Row["C4"] * 100 / 108, 0);
                         }
-                        Row_["C8"] = bun;
+                        Row["C8"] = bun;
                         total2 = total2 + bun;
                     }
                     else
                     {
-                        total2 = total2 + (decimal)Row_["C8"];
+                        total2 = total2 + (decimal)Row["C8"];
                     }
 
                     //（９）
-                    if (Utility.DataFieldInputCheck((byte)Row_["A_C9"]))
+                    if (Utility.DataFieldInputCheck((byte)Row["A_C9"]))
                     {
                         decimal btmn=0;   //内税税額計算用の分母数
                         // ０．計算式変更
                         // ｂ）（１）×（５）÷（４）≧５０％ の場合には、（７）×５０％
                         // ｃ）（１）×（５）÷（４）＜５０％ の場合には、上記に定める算式と同様
-                        if ((decimal)Row_["C4"] * (decimal)Row_["C5"] == 0 && (byte)Row_["A_C6"] == 3 && (decimal)Row_["C6"] == 50)
+                        if ((decimal)Row["C4"] * (decimal)Row["C5"] == 0 && (byte)Row["A_C6"] == 3 && (decimal)Row["C6"] == 50)
                         {
-                            btmn = Utility.RoundDown(((decimal)Row_["C7"] - (decimal)Row_["C7"] * 0.5m) * 100 / 110, 0);
+                            btmn = Utility.RoundDown(((decimal)Row["C7"] - (decimal)Row["C7"] * 0.5m) * 100 / 110, 0);
                         }
                         else
                         {
-                            btmn = (decimal)Row_["C4"] == 0 ? 0 : Utility.RoundDown(((decimal)Row_["C7"] - (decimal)Row_["C7"] * (decimal)Row_["C5"] / (decimal)Row_["C4"]) * 100 / 110, 0);
+                            btmn = (decimal)Row["C4"] == 0 ? 0 : Utility.RoundDown(((decimal)Row["C7"] - (decimal)Row["C7"] * (decimal)Row["C5"] / (decimal)Row["C4"]) * 100 / 110, 0);
                         }
-                        Row_["C9"] = btmn;
+                        Row["C9"] = btmn;
                         total3 = total3 + btmn;
                     }
                     else 
                     {
-                        total3 = total3 + (decimal)Row_["C9"];
+                        total3 = total3 + (decimal)Row["C9"];
                     }
 
-                    Row_.EndEdit();
+                    Row.EndEdit();
                 }
 
                 // 控除対象仕入税額等の計算より取得する

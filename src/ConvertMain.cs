@@ -31,8 +31,8 @@ namespace Hand.Fendevio.Shohi32
             }
 
             System.Reflection.Assembly assm = System.Reflection.Assembly.GetExecutingAssembly();
-            string result = "Hand.Fendevio.Shohi32.MenuData" + (isYotei_ ? "_Yotei" : "") + ".xml";
-            using (StreamReader sr = new StreamReader(assm.GetManifestResourceStream(result), System.Text.Encoding.GetEncoding("UTF-8")))
+            string resourceName = "Hand.Fendevio.Shohi32.MenuData" + (isYotei_ ? "_Yotei" : "") + ".xml";
+            using (StreamReader sr = new StreamReader(assm.GetManifestResourceStream(resourceName), System.Text.Encoding.GetEncoding("UTF-8")))
             {
                 mainMenuDataSet_.ReadXml(sr);
             }
