@@ -414,39 +414,38 @@ namespace Hand.Fendevio.Shohi32
         /// <returns>印刷データを生成するクラス</returns>
         public static PrintClass Load(string id_, DataManager dm_)
         {
-            string text = id_;
-            if (text != null)
+            if (id_ != null)
             {
-                if (text == "K01000" || text == "KYOTEI")
+                if (id_ == "K01000" || id_ == "KYOTEI")
                 {
                     return new PrintK01000(id_, dm_);
                 }
-                if (text == "KZDAIS" || text == "KZDAIN")
+                if (id_ == "KZDAIS" || id_ == "KZDAIN")
                 {
                     return new PrintKZDAIS("KZDAIN", dm_);
                 }
-                if (text == "KZTMP1" || text == "KZTMP2")
+                if (id_ == "KZTMP1" || id_ == "KZTMP2")
                 {
                     return new PrintKZTMP1(id_, dm_);
                 }
 
                 // 申告
-                if (text == "H01100" || text == "H01200" || text == "H01300"
-                    || text == "H02100" || text == "H02222" || text == "H02300"
-                    || text == "H04100" || text == "H04200" || text == "H04300"
-                    || text == "H05100" || text == "H05222" || text == "H05300"
-                    || text == "M03001" || text == "M04001" || text == "M05001"
-                    || text == "M21000" || text == "M22000" || text == "M23000" || text == "M24000" || text == "M25000"
-                    || text == "M16000"
+                if (id_ == "H01100" || id_ == "H01200" || id_ == "H01300"
+                    || id_ == "H02100" || id_ == "H02222" || id_ == "H02300"
+                    || id_ == "H04100" || id_ == "H04200" || id_ == "H04300"
+                    || id_ == "H05100" || id_ == "H05222" || id_ == "H05300"
+                    || id_ == "M03001" || id_ == "M04001" || id_ == "M05001"
+                    || id_ == "M21000" || id_ == "M22000" || id_ == "M23000" || id_ == "M24000" || id_ == "M25000"
+                    || id_ == "M16000"
                    )
                 {
                     return new PrintShinkoku(id_, dm_);
                 }
-                if (text == "S03000" || text == "S03001")
+                if (id_ == "S03000" || id_ == "S03001")
                 {
                     return new PrintShinkoku("S03001", dm_);
                 }
-                if (text == "S31000" || text == "S31001")
+                if (id_ == "S31000" || id_ == "S31001")
                 {
                     string part = "S31000";
                     if (dm_["K01000_T_1_1_28"].C != 0)
@@ -455,7 +454,7 @@ namespace Hand.Fendevio.Shohi32
                     }
                     return new PrintShinkoku(part, dm_);
                 }
-                if (text == "S32000" || text == "S32001")
+                if (id_ == "S32000" || id_ == "S32001")
                 {
                     string part = "S32000";
                     if (dm_["K01000_T_1_1_28"].C != 0)
@@ -464,7 +463,7 @@ namespace Hand.Fendevio.Shohi32
                     }
                     return new PrintShinkoku(part, dm_);
                 }
-                if (text == "S33000" || text == "S33001")
+                if (id_ == "S33000" || id_ == "S33001")
                 {
                     string part = "S33000";
                     if (dm_["K01000_T_1_1_28"].C != 0)
@@ -473,89 +472,89 @@ namespace Hand.Fendevio.Shohi32
                     }
                     return new PrintShinkoku(part, dm_);
                 }
-                if (text == "M01001" || text == "M02001")
+                if (id_ == "M01001" || id_ == "M02001")
                 {
                     return new PrintShinkoku("M02001", dm_);
                 }
-                if (text == "M00381")
+                if (id_ == "M00381")
                 {
                     return new PrintM00381(id_, dm_);
                 }
-                if (text == "M00382")
+                if (id_ == "M00382")
                 {
                     return new PrintM00382(id_, dm_);
                 }
-                if (text == "M00391")
+                if (id_ == "M00391")
                 {
                     return new PrintM00391(id_, dm_);
                 }
 
                 // 届出
-                if (text == "TS0101" || text == "TS0201" || text == "TS0300" || text == "TS0400" || text == "TS9999")
+                if (id_ == "TS0101" || id_ == "TS0201" || id_ == "TS0300" || id_ == "TS0400" || id_ == "TS9999")
                 {
                     return new PrintTodokede(id_, dm_);
                 }
-                if (text == "T01000" || text == "T01001")
+                if (id_ == "T01000" || id_ == "T01001")
                 {
                     return new PrintTodokede("T01001", dm_);
                 }
-                if (text == "T02000" || text == "T02001")
+                if (id_ == "T02000" || id_ == "T02001")
                 {
                     return new PrintTodokede("T02001", dm_);
                 }
-                if (text == "T03000" || text == "T03001")
+                if (id_ == "T03000" || id_ == "T03001")
                 {
                     return new PrintTodokede("T03001", dm_);
                 }
-                if (text == "T03002" || text == "T03003")
+                if (id_ == "T03002" || id_ == "T03003")
                 {
                     return new PrintTodokede("T03003", dm_);
                 }
-                if (text == "T04000")
+                if (id_ == "T04000")
                 {
                     return new PrintTodokede(id_, dm_);
                 }
-                if (text == "T05000" || text == "T05001")
+                if (id_ == "T05000" || id_ == "T05001")
                 {
                     return new PrintTodokede("T05001", dm_);
                 }
-                if (text == "T06000" || text == "T06001")
+                if (id_ == "T06000" || id_ == "T06001")
                 {
                     return new PrintTodokede("T06001", dm_);
                 }
-                if (text == "T07000" || text == "T07001")
+                if (id_ == "T07000" || id_ == "T07001")
                 {
                     return new PrintTodokede("T07001", dm_);
                 }
-                if (text == "T08000" || text == "T08001")
+                if (id_ == "T08000" || id_ == "T08001")
                 {
                     return new PrintTodokede("T08001", dm_);
                 }
-                if (text == "T10200" || text == "T10201")
+                if (id_ == "T10200" || id_ == "T10201")
                 {
                     return new PrintTodokede("T10201", dm_);
                 }
-                if (text == "T10300" || text == "T10301")
+                if (id_ == "T10300" || id_ == "T10301")
                 {
                     return new PrintTodokede("T10301", dm_);
                 }
-                if (text == "T11000" || text == "T11001")
+                if (id_ == "T11000" || id_ == "T11001")
                 {
                     return new PrintTodokede("T11001", dm_);
                 }
-                if (text == "T12000" || text == "T12001")
+                if (id_ == "T12000" || id_ == "T12001")
                 {
                     return new PrintTodokede("T12001", dm_);
                 }
-                if (text == "T13000" || text == "T13001" || text == "T13002")
+                if (id_ == "T13000" || id_ == "T13001" || id_ == "T13002")
                 {
                     return new PrintTodokede("T13002", dm_);
                 }
-                if (text == "T14000" || text == "T14001" || text == "T14002")
+                if (id_ == "T14000" || id_ == "T14001" || id_ == "T14002")
                 {
                     return new PrintTodokede("T14002", dm_);
                 }
-                if (text == "T22000" || text == "T22001" || text == "T22002" || text == "T22003")
+                if (id_ == "T22000" || id_ == "T22001" || id_ == "T22002" || id_ == "T22003")
                 {
                     string part = "T22002";
                     if (dm_["T22000_T_1_1_71"].C == 0)
@@ -564,11 +563,11 @@ namespace Hand.Fendevio.Shohi32
                     }
                     return new PrintTodokede(part, dm_);
                 }
-                if (text == "T23000" || text == "T23001" || text == "T23002")
+                if (id_ == "T23000" || id_ == "T23001" || id_ == "T23002")
                 {
                     return new PrintTodokede("T23002", dm_);
                 }
-                if (text == "T24000" || text == "T24001" || text == "T24002" || text == "T24003" || text == "T24004")
+                if (id_ == "T24000" || id_ == "T24001" || id_ == "T24002" || id_ == "T24003" || id_ == "T24004")
                 {
                     string part = "T24003";
                     if (dm_["T24000_T_1_1_71"].C == 0)
@@ -577,67 +576,67 @@ namespace Hand.Fendevio.Shohi32
                     }
                     return new PrintTodokede(part, dm_);
                 }
-                if (text == "T25000" || text == "T25001" || text == "T25002")
+                if (id_ == "T25000" || id_ == "T25001" || id_ == "T25002")
                 {
                     return new PrintTodokede("T25002", dm_);
                 }
-                if (text == "T26002" || text == "T26004" || text == "T26006")
+                if (id_ == "T26002" || id_ == "T26004" || id_ == "T26006")
                 {
                     return new PrintTodokede("T26006", dm_);
                 }
-                if (text == "T26003" || text == "T26005" || text == "T26007")
+                if (id_ == "T26003" || id_ == "T26005" || id_ == "T26007")
                 {
                     return new PrintTodokede("T26007", dm_);
                 }
-                if (text == "T28014" || text == "T28015")
+                if (id_ == "T28014" || id_ == "T28015")
                 {
                     return new PrintTodokede(id_, dm_);
                 }
-                if (text == "T29000" || text == "T29001")
+                if (id_ == "T29000" || id_ == "T29001")
                 {
                     return new PrintTodokede("T29001", dm_);
                 }
-                if (text == "T30000" || text == "T30001")
+                if (id_ == "T30000" || id_ == "T30001")
                 {
                     return new PrintTodokede("T30001", dm_);
                 }
-                if (text == "T31000" || text == "T31001")
+                if (id_ == "T31000" || id_ == "T31001")
                 {
                     return new PrintTodokede("T31001", dm_);
                 }
-                if (text == "T31002" || text == "T31003")
+                if (id_ == "T31002" || id_ == "T31003")
                 {
                     return new PrintTodokede("T31003", dm_);
                 }
-                if (text == "T32000" || text == "T32001")
+                if (id_ == "T32000" || id_ == "T32001")
                 {
                     return new PrintTodokede("T32001", dm_);
                 }
-                if (text == "T33000" || text == "T33001")
+                if (id_ == "T33000" || id_ == "T33001")
                 {
                     return new PrintTodokede("T33001", dm_);
                 }
-                if (text == "T34000" || text == "T34001" || text == "T34002")
+                if (id_ == "T34000" || id_ == "T34001" || id_ == "T34002")
                 {
                     return new PrintTodokede("T34002", dm_);
                 }
 
-                if (text == "H06000" || text == "H06001")
+                if (id_ == "H06000" || id_ == "H06001")
                 {
                     return new PrintH06000("H06001", dm_);
                 }
 
-                if (text == "NSHOHI")
+                if (id_ == "NSHOHI")
                 {
                     return new PrintNSHOHI(id_, dm_);
                 }
 
                 // その他
-                if (text == "SITRAN")
+                if (id_ == "SITRAN")
                 {
                     return new PrintSITRAN(id_, dm_);
                 }
-                if (text == "DSOUFU")
+                if (id_ == "DSOUFU")
                 {
                     return new PrintDSOUFU(id_, dm_);
                 }
@@ -653,14 +652,13 @@ namespace Hand.Fendevio.Shohi32
         /// <returns>印刷データを生成するクラス</returns>
         public static PrintClass Load(string id_, System.Data.DataSet ds_)
         {
-            string text = id_;
-            if (text != null)
+            if (id_ != null)
             {
-                if (text == "DATLST")
+                if (id_ == "DATLST")
                 {
                     return new PrintDATLST(id_, ds_);
                 }
-                if (text == "LOGLST")
+                if (id_ == "LOGLST")
                 {
                     return new PrintLOGLST(id_, ds_);
                 }
