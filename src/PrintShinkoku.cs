@@ -665,7 +665,7 @@ namespace Hand.Fendevio.Shohi32
                                             outrec_.IsPrint = true;
                                             outrec_.IsOCRFont = false;
                                             outrec_.Font = new Font("ＭＳ 明朝", 4);
-                                            outrec_.Range = new RectangleF((float)(outrec_.Range.X - 0.4f), outrec_.Range.Y, outrec_.Range.Width + (float)1.1,
+                                            outrec_.Range = new RectangleF(outrec_.Range.X - 0.4f, outrec_.Range.Y, outrec_.Range.Width + 1.1f,
                                                                     outrec_.Range.Height);
                                             outrec_.Text[0] = "＊＊＊＊＊＊＊＊＊＊＊＊＊";
                                         }
@@ -695,7 +695,7 @@ namespace Hand.Fendevio.Shohi32
                                                 outrec_.IsPrint = true;
                                                 outrec_.IsOCRFont = false;
                                                 outrec_.Font = new Font("ＭＳ 明朝", 4);
-                                                outrec_.Range = new RectangleF((float)(outrec_.Range.X - 0.4f), outrec_.Range.Y, outrec_.Range.Width + (float)1.1,
+                                                outrec_.Range = new RectangleF(outrec_.Range.X - 0.4f, outrec_.Range.Y, outrec_.Range.Width + 1.1f,
                                                                         outrec_.Range.Height);
                                                 outrec_.Text[0] = "＊＊＊＊＊＊＊＊＊＊＊＊＊";
                                             }
@@ -722,7 +722,7 @@ namespace Hand.Fendevio.Shohi32
                                                 outrec_.IsPrint = true;
                                                 outrec_.IsOCRFont = false;
                                                 outrec_.Font = new Font("ＭＳ 明朝", 4);
-                                                outrec_.Range = new RectangleF((float)(outrec_.Range.X - 0.4f), outrec_.Range.Y, outrec_.Range.Width + (float)1.1,
+                                                outrec_.Range = new RectangleF(outrec_.Range.X - 0.4f, outrec_.Range.Y, outrec_.Range.Width + 1.1f,
                                                                         outrec_.Range.Height);
                                                 outrec_.Text[0] = "＊＊＊＊＊＊＊＊＊＊＊＊＊";
                                             }
@@ -756,7 +756,7 @@ namespace Hand.Fendevio.Shohi32
                                             outrec_.IsPrint = true;
                                             outrec_.IsOCRFont = false;
                                             outrec_.Font = new Font("ＭＳ 明朝", 4);
-                                            outrec_.Range = new RectangleF((float)(outrec_.Range.X - 0.4f), outrec_.Range.Y, outrec_.Range.Width + (float)1.1,
+                                            outrec_.Range = new RectangleF(outrec_.Range.X - 0.4f, outrec_.Range.Y, outrec_.Range.Width + 1.1f,
                                                                     outrec_.Range.Height);
                                             outrec_.Text[0] = "＊＊＊＊＊＊＊＊＊＊＊＊";
                                         }
@@ -785,7 +785,7 @@ namespace Hand.Fendevio.Shohi32
                                                 outrec_.IsPrint = true;
                                                 outrec_.IsOCRFont = false;
                                                 outrec_.Font = new Font("ＭＳ 明朝", 4);
-                                                outrec_.Range = new RectangleF((float)(outrec_.Range.X - 0.4f), outrec_.Range.Y, outrec_.Range.Width + (float)1.1,
+                                                outrec_.Range = new RectangleF(outrec_.Range.X - 0.4f, outrec_.Range.Y, outrec_.Range.Width + 1.1f,
                                                                         outrec_.Range.Height);
                                                 outrec_.Text[0] = "＊＊＊＊＊＊＊＊＊＊＊＊";
                                             }
@@ -812,7 +812,7 @@ namespace Hand.Fendevio.Shohi32
                                                 outrec_.IsPrint = true;
                                                 outrec_.IsOCRFont = false;
                                                 outrec_.Font = new Font("ＭＳ 明朝", 4);
-                                                outrec_.Range = new RectangleF((float)(outrec_.Range.X - 0.4f), outrec_.Range.Y, outrec_.Range.Width + (float)1.1,
+                                                outrec_.Range = new RectangleF(outrec_.Range.X - 0.4f, outrec_.Range.Y, outrec_.Range.Width + 1.1f,
                                                                         outrec_.Range.Height);
                                                 outrec_.Text[0] = "＊＊＊＊＊＊＊＊＊＊＊＊";
                                             }

@@ -441,12 +441,10 @@ namespace Hand.Fendevio.Shohi32
                             switch (outrec_.Jyoken.個別判定要素)
                             {
                                 case "選択":
-                                    OutRecClass outrecSelect = outrec_;
-                                    outrecSelect.IsPrint = dm_["T13000_T_4_1_2"].I.Equals(0) && dm_["T13000_T_4_1_3"].I.Equals(0) && dm_["T13000_T_4_1_4"].I.Equals(0) && dm_["T13000_T_4_1_6"].I.Equals(0) && dm_["T13000_T_4_1_7"].I.Equals(0) && dm_["T13000_T_4_1_8"].I.Equals(0);
+                                    outrec_.IsPrint = dm_["T13000_T_4_1_2"].I.Equals(0) && dm_["T13000_T_4_1_3"].I.Equals(0) && dm_["T13000_T_4_1_4"].I.Equals(0) && dm_["T13000_T_4_1_6"].I.Equals(0) && dm_["T13000_T_4_1_7"].I.Equals(0) && dm_["T13000_T_4_1_8"].I.Equals(0);
                                     break;
                                 case "変更":
-                                    OutRecClass outrecShutudou = outrec_;
-                                    outrecShutudou.IsPrint = !dm_["T13000_T_4_1_2"].I.Equals(0) || !dm_["T13000_T_4_1_3"].I.Equals(0) || !dm_["T13000_T_4_1_4"].I.Equals(0) || !dm_["T13000_T_4_1_6"].I.Equals(0) || !dm_["T13000_T_4_1_7"].I.Equals(0) || !dm_["T13000_T_4_1_8"].I.Equals(0);
+                                    outrec_.IsPrint = !dm_["T13000_T_4_1_2"].I.Equals(0) || !dm_["T13000_T_4_1_3"].I.Equals(0) || !dm_["T13000_T_4_1_4"].I.Equals(0) || !dm_["T13000_T_4_1_6"].I.Equals(0) || !dm_["T13000_T_4_1_7"].I.Equals(0) || !dm_["T13000_T_4_1_8"].I.Equals(0);
                                     break;
                                 default:
                                     break;

@@ -17,7 +17,7 @@ namespace Hand.Fendevio.Shohi32
             : base(id_, ds_)
         {
             this.drawClasses.Add(new DrawDATLST(id_, PrintShohi.PRINTDATADLL,ds_));
-            ((DrawClass)this.drawClasses[0]).TargetFlags = 1;
+            this.drawClasses[0].TargetFlags = 1;
 
         }
 
@@ -49,15 +49,15 @@ namespace Hand.Fendevio.Shohi32
                             outrec_.Text[0]);
                         if (len < 300)
                         {
-                            outrec_.Stretch = (float)1.20;
+                            outrec_.Stretch = 1.20f;
                         }
                         else if (len < 400)
                         {
-                            outrec_.Stretch = (float)1.00;
+                            outrec_.Stretch = 1.00f;
                         }
                         else
                         {
-                            outrec_.Stretch = (float)0.85;
+                            outrec_.Stretch = 0.85f;
                         }
                 }
             }
@@ -84,7 +84,7 @@ namespace Hand.Fendevio.Shohi32
             : base(id_, ds_)
         {
             this.drawClasses.Add(new DrawLOGLST(id_, PrintShohi.PRINTDATADLL, ds_));
-            ((DrawClass)this.drawClasses[0]).TargetFlags = 1;
+            this.drawClasses[0].TargetFlags = 1;
 
         }
 
