@@ -157,8 +157,8 @@ namespace Hand.Fendevio.Shohi32 {
 				D["K01000_T_2_1_1"].C = D["X_KAZEIKIKANTOyy"].C;
 			}
 
-			decimal R = CalcEndDay(D["X_KAZEIKIKANTOyy"].C,D["X_KAZEIKIKANTOmm"].C,D["K01000_T_1_1_61"].S);
-			if(D["X_KAZEIKIKANTOdd"].C == R) {
+			decimal endDay = CalcEndDay(D["X_KAZEIKIKANTOyy"].C,D["X_KAZEIKIKANTOmm"].C,D["K01000_T_1_1_61"].S);
+			if(D["X_KAZEIKIKANTOdd"].C == endDay) {
 				D["K01000_T_2_1_2"].C = (D["X_KAZEIKIKANTOmm"].C >= 12) ? 1 : D["X_KAZEIKIKANTOmm"].C + 1;
 				D["K01000_T_2_1_3"].C = 1;
 			} else {
@@ -224,9 +224,9 @@ namespace Hand.Fendevio.Shohi32 {
 				) : D["K01000_T_2_1_2"].C + 2 > 12 ? D["K01000_T_2_1_2"].C + 2 - 12 : D["K01000_T_2_1_2"].C + 2;
 			}
 
-			R = CalcEndDay(D["K01000_T_2_1_4"].C, D["K01000_T_2_1_5"].C,D["K01000_T_2_1_61"].S);
-			D["K01000_T_2_1_6"].C = (D["K01000_T_2_1_3"].C == 1) ? R : (
-				D["K01000_T_2_1_3"].C - 1 > R) ? R : D["K01000_T_2_1_3"].C - 1;
+			endDay = CalcEndDay(D["K01000_T_2_1_4"].C, D["K01000_T_2_1_5"].C,D["K01000_T_2_1_61"].S);
+			D["K01000_T_2_1_6"].C = (D["K01000_T_2_1_3"].C == 1) ? endDay : (
+				D["K01000_T_2_1_3"].C - 1 > endDay) ? endDay : D["K01000_T_2_1_3"].C - 1;
 
 			if(D["K01000_T_1_1_25"].C > 50000000) {
 				D["K01000_T_1_1_26"].SS = "0";
