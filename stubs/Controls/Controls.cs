@@ -106,7 +106,7 @@ namespace Hand.Fendevio.Lambda.Controls
 			{
 				return base.ConvertFrom(context, culture, value);
 			}
-			return type == typeof(FixedCell) ? (object)new FixedCell() : Cell.Parse(s);
+			return type == typeof(FixedCell) ? new FixedCell() : Cell.Parse(s);
 		}
 
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)

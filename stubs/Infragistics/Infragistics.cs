@@ -57,6 +57,12 @@ namespace Infragistics.Win
 		/// <summary>"Top", "Middle", "Bottom" or "Default".</summary>
 		public string TextVAlignAsString { get; set; } = "Default";
 	}
+
+	/// <summary>Margins, as of the tab pages; only the designer's flag is kept.</summary>
+	public class Margins
+	{
+		public bool ForceSerialization { get; set; }
+	}
 }
 
 namespace Infragistics.Win.Misc
@@ -281,12 +287,6 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 	}
 
-	/// <summary>Margins of the tab pages; only the designer's flag is kept.</summary>
-	public class TabPageMarginsSettings
-	{
-		public bool ForceSerialization { get; set; }
-	}
-
 	/// <summary>A TabControl that shows the visible UltraTabs of Tabs, in their order.</summary>
 	public class UltraTabControl : TabControl, ISupportInitialize
 	{
@@ -305,7 +305,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
 		public UltraTabsCollection Tabs { get; private set; }
 
-		public TabPageMarginsSettings TabPageMargins { get; } = new TabPageMarginsSettings();
+		public Margins TabPageMargins { get; } = new Margins();
 
 		public new UltraTab SelectedTab
 		{

@@ -175,7 +175,7 @@ namespace Hand.Fendevio.Lambda.Print
 			return doc.Root.Elements("Layout").FirstOrDefault(l => (string)l.Attribute("ID") == id);
 		}
 
-		private static float F(XElement e, string name, float value)
+		private static float FloatAttribute(XElement e, string name, float value)
 		{
 			XAttribute a = e.Attribute(name);
 			return a == null ? value : float.Parse(a.Value, CultureInfo.InvariantCulture);
@@ -188,11 +188,11 @@ namespace Hand.Fendevio.Lambda.Print
 			rec.Kind = (string)item.Attribute("Kind") ?? "";
 			rec.ZeroConditional = (string)item.Attribute("Zero") == "1";
 			rec.Jyoken.個別判定要素 = (string)item.Attribute("Jyoken") ?? "";
-			rec.OutFormat.固定桁数 = (int)F(item, "Digits", 0);
-			rec.OutFormat.小数以下桁数 = (int)F(item, "Decimals", 0);
-			rec.OutFormat.切捨単位 = (int)F(item, "Unit", 1);
-			rec.Range = new RectangleF(F(item, "X", 0), F(item, "Y", 0) + dy, F(item, "W", 40), F(item, "H", 5));
-			rec.Font = new Font("Sans", F(item, "Size", 3.5f), GraphicsUnit.Millimeter);
+			rec.OutFormat.固定桁数 = (int)FloatAttribute(item, "Digits", 0);
+			rec.OutFormat.小数以下桁数 = (int)FloatAttribute(item, "Decimals", 0);
+			rec.OutFormat.切捨単位 = (int)FloatAttribute(item, "Unit", 1);
+			rec.Range = new RectangleF(FloatAttribute(item, "X", 0), FloatAttribute(item, "Y", 0) + dy, FloatAttribute(item, "W", 40), FloatAttribute(item, "H", 5));
+			rec.Font = new Font("Sans", FloatAttribute(item, "Size", 3.5f), GraphicsUnit.Millimeter);
 			string align = (string)item.Attribute("Align");
 			rec.Position.Alignment = align == "Far" ? StringAlignment.Far : align == "Center" ? StringAlignment.Center : StringAlignment.Near;
 			rec.Position.LineAlignment = StringAlignment.Center;
@@ -209,8 +209,8 @@ namespace Hand.Fendevio.Lambda.Print
 			{
 				return page;
 			}
-			int rowsPerPage = (int)F(layout, "Rows", 1);
-			float pitch = F(layout, "RowPitch", 0);
+			int rowsPerPage = (int)FloatAttribute(layout, "Rows", 1);
+			float pitch = FloatAttribute(layout, "RowPitch", 0);
 			foreach (XElement item in layout.Elements("Item"))
 			{
 				OutRecClass probe = NewRec(item, 0);
