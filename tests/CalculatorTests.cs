@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Hand.Fendevio.Shohi32.Tests
 {
-	/// <summary>The calculators of issue 4, each group through a data file opened as the main window opens it.</summary>
+	/// <summary>The calculators that CalculateMain runs, each group through a data file opened as the main window opens it.</summary>
 	public class CalculatorTests
 	{
 		[Fact]
