@@ -6,7 +6,6 @@ namespace Hand.Fendevio.Shohi32
 	/// <summary>
 	/// 法人用の明細（M05001の法人版）：仕入金額等の表だけを計算する。
 	/// 2行目（決算額）と3行目（うち課税仕入れにならないもの）は5欄＝1～4欄、9欄＝6～8欄の小計、4行目は2行目－3行目。
-	/// どの欄が入力でどの欄が小計かは変換処理の消去欄と PrintShinkoku の0印字条件から読んだもの。
 	/// </summary>
 	public class CalculateM04001 : ICalculate
 	{

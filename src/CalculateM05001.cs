@@ -6,7 +6,6 @@ namespace Hand.Fendevio.Shohi32
 	/// <summary>
 	/// 個人用の明細（M04001の個人版）：仕入金額等の表だけを計算する。
 	/// 2行目（決算額）と3行目（うち課税仕入れにならないもの）は4欄＝1～3欄、7欄＝5～6欄、11欄＝8～10欄の小計、4行目は2行目－3行目。
-	/// どの欄が入力でどの欄が小計かは変換処理の消去欄と PrintShinkoku の0印字条件から読んだもの。
 	/// </summary>
 	public class CalculateM05001 : ICalculate
 	{
