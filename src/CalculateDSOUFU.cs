@@ -58,7 +58,7 @@ namespace Hand.Fendevio.Shohi32
 
             D["DSOUFU_T_1_1_5"].S = D["X_ZEIMUSHOzeimushoNM"].S + "税務署長";
 
-            if (D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei)
+            if (UtilityShohi.GetShinkokuKubun(D) != ShinkokuKubunCD.Yotei)
             {
                 // K01000_T_1_1_26 chooses the source screen: S31000 when 0 and S33000 otherwise.
                 // In either case the text is copied only when that screen's T_7_1_9 is 0 and

@@ -24,7 +24,7 @@ namespace Hand.Fendevio.Shohi32
 
 		public static void AllExecute(DataManager D, EventArgs eventArgs_)
 		{
-			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Yotei);
+			SetCalculationOrder(D, UtilityShohi.GetShinkokuKubun(D) == ShinkokuKubunCD.Yotei);
 			foreach (ICalculate item in calculateOrder)
 			{
 				item.Calculate(D, eventArgs_);
@@ -157,14 +157,14 @@ namespace Hand.Fendevio.Shohi32
 			{
 				if ((eventArgs_ as DataItemEventArgs).fieldName.StartsWith("X_"))
 				{
-					formName = ((D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
+					formName = ((UtilityShohi.GetShinkokuKubun(D) != ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
 				}
 				else
 				{
 					formName = (eventArgs_ as DataItemEventArgs).fieldName.Substring(0, 6);
 					if (formName == "K01000")
 					{
-						formName = ((D["X_SHINKOKUKBNkubunCD"].I != (int)ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
+						formName = ((UtilityShohi.GetShinkokuKubun(D) != ShinkokuKubunCD.Yotei) ? "K01000" : "KYOTEI");
 					}
 					else if (formName == "M15000")
 					{
@@ -180,7 +180,7 @@ namespace Hand.Fendevio.Shohi32
 			{
 				formName = (eventArgs_ as DataRowChangeEventArgs).Row.Table.TableName.Substring(0, 6);
 			}
-			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Yotei);
+			SetCalculationOrder(D, UtilityShohi.GetShinkokuKubun(D) == ShinkokuKubunCD.Yotei);
 			int startIndex = int.MaxValue;
 			for (int i = 0; i < calculateOrder.Count; i++)
 			{
@@ -198,7 +198,7 @@ namespace Hand.Fendevio.Shohi32
 
 		public override void AllExecute(EventArgs eventArgs_)
 		{
-			SetCalculationOrder(D, D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Yotei);
+			SetCalculationOrder(D, UtilityShohi.GetShinkokuKubun(D) == ShinkokuKubunCD.Yotei);
 			foreach (ICalculate item in calculateOrder)
 			{
 				item.Calculate(D, eventArgs_);

@@ -62,7 +62,7 @@ namespace Hand.Fendevio.Shohi32
             {
                 InitProc(D);
 
-                if (D["X_SHINKOKUKBNkubunCD"].I == (int)ShinkokuKubunCD.Yotei)
+                if (UtilityShohi.GetShinkokuKubun(D) == ShinkokuKubunCD.Yotei)
                 {
                     MenuSet(D, false);
                 }

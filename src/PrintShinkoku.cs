@@ -652,7 +652,7 @@ namespace Hand.Fendevio.Shohi32
                     case ("K01000_T_1_1_42"):
                         if (DataManager["K01000_T_1_1_28"].I.Equals(0))
                         {
-                            if (DataManager["X_SHINKOKUKBNkubunCD"].I.Equals((int)ShinkokuKubunCD.Yotei))
+                            if (UtilityShohi.GetShinkokuKubun(DataManager) == ShinkokuKubunCD.Yotei)
                             {
                                 switch (DataManager["S03000_T_1_1_28"].I)
                                 {
@@ -743,7 +743,7 @@ namespace Hand.Fendevio.Shohi32
                     case ("K01000_T_1_1_47"):
                         if (DataManager["K01000_T_1_1_28"].I.Equals(1))
                         {
-                            if (DataManager["X_SHINKOKUKBNkubunCD"].I.Equals((int)ShinkokuKubunCD.Yotei))
+                            if (UtilityShohi.GetShinkokuKubun(DataManager) == ShinkokuKubunCD.Yotei)
                             {
                                 switch (DataManager["S03000_T_1_1_28"].I)
                                 {
